@@ -1,0 +1,6 @@
+namespace IMPServer
+{
+    partial class FormAxesOptions
+    {
+    }
+}
