@@ -97,4 +97,20 @@ namespace IMPServer
             PeriodendauerY_2 = periodendauerY_2;
         }
     }
+
+    /// <summary>
+    /// One error flag per axis, X and Y, passed by ref to the shake evaluation.
+    /// </summary>
+    public class PointB
+    {
+        public bool X, Y;
+    }
+
+    /// <summary>
+    /// Thrown when the shake evaluation finds no period on either axis.
+    /// </summary>
+    public class NoFrequenceDetectException : System.Exception
+    {
+        public NoFrequenceDetectException(string message) : base(message) { }
+    }
 }

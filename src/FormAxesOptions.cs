@@ -8,14 +8,5 @@ namespace IMPServer
     /// </summary>
     public partial class FormAxesOptions : Form
     {
-        /// <summary>
-        /// limit minimum absolute time switch true or false
-        /// </summary>
-        public bool ShowAbsoluteTime
-        {
-            // Only one of the two minimum editors is visible: the date picker when true, the
-            // numeric field when false.
-            set { dateTimePicker_min.Visible = value; numericUpDown_min.Visible = !value; }
-        }
     }
 }

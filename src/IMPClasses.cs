@@ -72,3 +72,12 @@ namespace IMPServer
         MessageBufferOverflow
     }
 }
+
+namespace IMP
+{
+    /// <summary>
+    /// Element types of the form's per-sensor arrays (MultipleAcc, MultipleTemp, MultipleHumD, MultipleHumA).
+    /// </summary>
+    public class Acceleration { }
+    public class Temperature { }
+}

@@ -59,7 +59,7 @@ namespace IMPServer
 			// start-by-button is chosen and, for combined runs, whether shaking is measured first.
 			if (checkBoxShakeMeasurement.Checked && checkBoxTempMeasurement.Checked)
 			{
-				if ((StartType == StartType_.Delta && textBoxStartDelay.Text == "") ||
+				if ((StartType == StartType_.TimeDelay && textBoxStartDelay.Text == "") ||
 					(StartType == StartType_.Button && textBoxStartButtonDelay.Text == ""))
 				{
 					StatusTextBox.Text = "invalid start time";
@@ -108,7 +108,7 @@ namespace IMPServer
 
 			if (checkBoxTempMeasurement.Checked)
 			{
-				if ((StartType == StartType_.Delta && textBoxStartDelay.Text == "") ||
+				if ((StartType == StartType_.TimeDelay && textBoxStartDelay.Text == "") ||
 					(StartType == StartType_.Button && textBoxStartButtonDelay.Text == ""))
 				{
 					StatusTextBox.Text = "invalid start time";
@@ -145,7 +145,7 @@ namespace IMPServer
 
 			if (checkBoxShakeMeasurement.Checked)
 			{
-				if ((StartType == StartType_.Delta && textBoxStartDelay.Text == "") ||
+				if ((StartType == StartType_.TimeDelay && textBoxStartDelay.Text == "") ||
 					(StartType == StartType_.Button && textBoxStartButtonDelay.Text == ""))
 				{
 					StatusTextBox.Text = "invalid start time";
@@ -720,7 +720,7 @@ namespace IMPServer
 			StartType = Presets[DeviceNr].startType;			
 			switch (Presets[DeviceNr].startType)
 			{
-				case StartType_.Delta:
+				case StartType_.TimeDelay:
 					radioButtonStart0.Checked = true;
 					radioButtonStart1.Checked = false;
 					radioButtonStart2.Checked = false;
@@ -732,13 +732,13 @@ namespace IMPServer
 					radioButtonStart2.Checked = false;
 					radioButtonStart3.Checked = false;
 					break;
-				case StartType_.Plateform:
+				case StartType_.OnTime:
 					radioButtonStart0.Checked = false;
 					radioButtonStart1.Checked = false;
 					radioButtonStart2.Checked = true;
 					radioButtonStart3.Checked = false;
 					break;
-				case StartType_.Manual:
+				case StartType_.OnTargetTemperature:
 					radioButtonStart0.Checked = false;
 					radioButtonStart1.Checked = false;
 					radioButtonStart2.Checked = false;
@@ -1038,13 +1038,13 @@ namespace IMPServer
 
 		/// <summary>
 		/// The byte value does not come from the return value of SendMessage. It is read from
-		/// ControllerEEPROMByte after the reply is handled, so it is only valid when the reply type
-		/// is MsgReceiveOKNextMsgThere.
+		/// ControllerEEPROMByte after the reply is handled, so it is only valid when SendMessage
+		/// returns MessageReceiveOK.
 		/// </summary>
 		public bool GetEEPROMByte(byte Adress, ref byte Data)
 		{
 			// The address is always sent as three digits, so 7 goes out as "007".
-			if (Com.SendMessage("RAE" + Adress.ToString("D3")) == Messagetype.MsgReceiveOKNextMsgThere)
+			if (Com.SendMessage("RAE" + Adress.ToString("D3")) == Com.MessageReceiveOK)
 			{
 				Data = ControllerEEPROMByte;
 				return true;
@@ -1054,7 +1054,7 @@ namespace IMPServer
 
 		public bool SetEEPROMByte(byte Adress, byte Data)
 		{
-			if (Com.SendMessage("SAEROBERT," + Adress.ToString("D3") + "," + Data.ToString("D3")) == Messagetype.MsgReceiveOKNextMsgThere)
+			if (Com.SendMessage("SAEROBERT," + Adress.ToString("D3") + "," + Data.ToString("D3")) == Com.MessageReceiveOK)
 			{
 				// Packs a date into four consecutive device bytes as century, year within century,
 				// month and day, so 2024-03-15 becomes 20, 24, 3, 15. This layout must match the

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using ZedGraph;
-using IncubusNetlib;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -283,7 +282,7 @@ namespace IMPServer
             checkSum ^= (byte)iZahl;
 
             // Version Ready?
-            int version = ConvertVersionNumber(FileVersion, 4);
+            int[] version = ConvertVersionNumber(FileVersion, 4);
             if (CompareVersionStrings(FileVersion, "1.0.8.0", 4) >= 0)      // Range String
             {
                 checkSum ^= (byte)MFSetting;
@@ -379,16 +378,16 @@ namespace IMPServer
             {
                 for (i = 0; i < anz; i++)
                 {
-                    if (i != SensorAnzahl)
+                    MeasureValueArray mva = new MeasureValueArray();
+                    for (j = 0; j < SensorAnzahl_HT; j++)
                     {
-                        MeasureValueArray mva = new MeasureValueArray();
-                        for (j = 0; j < SensorAnzahl_HT; j++)
+                        if (j != SensorAnzahl)
                             mva[j] = MD.MVAList[i][j] * 9d / 5d + 32d;
-                        mva.time = MD.MVAList[i].time;
-                        MVAList.Add(mva);
+                        else
+                            mva[j] = MD.MVAList[i][j];     // humidity stays in %
                     }
-                    else
-                        MVAList.AddRange(MD.MVAList.ToArray());
+                    mva.time = MD.MVAList[i].time;
+                    MVAList.Add(mva);
                 }
             }
             else                                                        // if celsius

@@ -637,15 +637,8 @@ namespace IMPServer
 			if(Com.IsOpen)
 			{
 				Com.ClosePort();
-				COMPortMenuItem.Checked = false;
-				IMPMainmenuItem.Enabled = false;
+				DisconnectIMP();
 				StatusTextBox.Text = "COM Port closed.";
-                this.Text = "Selnovik Measurement Plate - Server: NOT connected";
-				buttonLoadMeasureData.Enabled = false;
-				// After closing the port the form falls back to evaluate mode and the info group
-				// is unchecked.
-				EvaluateIMPMenuItem_Click(null, null);
-				ShowIMPInfoItem.Checked = false;
 			}
 			else
 			{

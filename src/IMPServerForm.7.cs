@@ -12,9 +12,6 @@ using Microsoft.Win32;
 
 using ZedGraph;
 
-using NetLib;
-using NetLib.ComPort;
-using NetLib.TimeSupport;
 #endregion
 
 

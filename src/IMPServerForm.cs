@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 
-using MeasureDataFromTheIMPController;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace IMPServer {
 	public partial class IMPServerForm : System.Windows.Forms.Form {
@@ -595,7 +595,6 @@ namespace IMPServer {
         private double Akku;
         private int lastTrackBarPos;
         private int timer1counter;
-        private bool timer1busy;
         private StartType_ StartType;
 
         #region Form Designer

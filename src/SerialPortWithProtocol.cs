@@ -150,8 +150,8 @@ namespace IMPServer
             // Clear needs an open port, because it discards the port buffers.
             Clear();
             // Only the DataReceived event depends on this threshold; SendMessage polls
-            // BytesToRead.
-            comport.ReceivedBytesThreshold = 0xff;
+            // BytesToRead, so Mono, which does not implement it, can leave it out.
+            try { comport.ReceivedBytesThreshold = 0xff; } catch (NotImplementedException) { }
             return true;
         }
 

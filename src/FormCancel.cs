@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+
+namespace IMPServer
+{
+    /// <summary>
+    /// Shown on its own thread during a download. Cancel (or the close box) returns
+    /// DialogResult.Cancel, from which the form sets cancelReadProcess; the form hides the
+    /// dialog when the download ends.
+    /// </summary>
+    public partial class FormCancel : Form
+    {
+        /// <summary>
+        /// The form that started the download; set by IMPServerForm.UserInterfaceFkt.
+        /// </summary>
+        public IMPServerForm theIMPServerForm;
+
+        public FormCancel()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The form hides the dialog from the download thread; Mono hangs on a hide from a thread
+        /// other than the dialog's own, so the hide is passed to the dialog's thread.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && IsHandleCreated && InvokeRequired)
+            {
+                Invoke((MethodInvoker)delegate { SetVisibleCore(false); });
+                return;
+            }
+            base.SetVisibleCore(value);
+        }
+    }
+}
