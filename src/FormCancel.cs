@@ -33,5 +33,17 @@ namespace IMPServer
             }
             base.SetVisibleCore(value);
         }
+
+        /// <summary>
+        /// Mono disables every open form while a modal dialog runs and enables them again only when
+        /// its loop ends, which the form's abort of the dialog's thread cuts short; so the hidden
+        /// dialog hands the form back enabled.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible && theIMPServerForm != null)
+                theIMPServerForm.BeginInvoke((MethodInvoker)delegate { theIMPServerForm.Enabled = true; });
+        }
     }
 }
