@@ -8,7 +8,7 @@ if [ -d stubs/IMPDevice ]; then
   dotnet build stubs/IMPDevice -nologo -v q
   gcc -shared -fPIC -o stubs/ptyshim/ptyshim.so stubs/ptyshim/ptyshim.c -ldl
 fi
-runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+runner=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 result=$(mktemp -d)
 mkdir -p "$result/.config"
 status=0
