@@ -702,6 +702,8 @@ namespace IMPServer
 			this.ShowIMPInfoItem.Size = new Size(197, 22);
 			this.ShowIMPInfoItem.Text = "&Show IMP &Info";
 			this.ShowIMPInfoItem.Click += new EventHandler(this.ShowIMPInfoItem_Click);
+			// Mono registers a shortcut only for an item that has it when it is added to a menu.
+			this.DevModShortItem.ShortcutKeys = ((Keys)(((Keys.Control | Keys.Shift) | Keys.T)));
 			// 
 			// SettingsMainmenuItem
 			// 
@@ -1094,7 +1096,6 @@ namespace IMPServer
 			// DevModShortItem
 			// 
 			this.DevModShortItem.Name = "DevModShortItem";
-			this.DevModShortItem.ShortcutKeys = ((Keys)(((Keys.Control | Keys.Shift) | Keys.T)));
 			this.DevModShortItem.Size = new Size(256, 22);
 			this.DevModShortItem.Text = "DevModShort";
 			this.DevModShortItem.Visible = false;
