@@ -165,9 +165,9 @@ namespace IMPServer
                     if ((myFileStream = (FileStream)dlgOpenFile.OpenFile()) != null)
                     {
                         rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegString, true);
-                        // Stores the folder part of the chosen file, everything before the last
-                        // backslash, for the next dialog.
-                        rk.SetValue("PathIMP", dlgOpenFile.FileName.Substring(0, dlgOpenFile.FileName.LastIndexOf('\\')));
+                        // Stores the folder part of the chosen file, everything before the last path separator,
+                        // for the next dialog.
+                        rk.SetValue("PathIMP", dlgOpenFile.FileName.Substring(0, dlgOpenFile.FileName.LastIndexOf(Path.DirectorySeparatorChar)));
                         ReadFromFile(myFileStream, dlgOpenFile.FileName);
                         SetupToolTipText(true);
                     }

@@ -116,8 +116,9 @@ namespace IMPServer
             {
                 String saveFileName = dlgSaveFile.FileName;
                 rk = Registry.CurrentUser.OpenSubKey(RegString, true);
-                rk.SetValue("PathIMP", saveFileName.Substring(0, saveFileName.LastIndexOf('\\')));
-                saveFileName = saveFileName.Substring(saveFileName.LastIndexOf('\\') + 1);
+                // The separator of the running system: on Mono the dialog gives '/' paths, where '\\' is not found.
+                rk.SetValue("PathIMP", saveFileName.Substring(0, saveFileName.LastIndexOf(Path.DirectorySeparatorChar)));
+                saveFileName = saveFileName.Substring(saveFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 int iEnd = saveFileName.LastIndexOf('.');
                 if (iEnd > 0) saveFileName = saveFileName.Substring(0, iEnd);
                 WriteToFile((FileStream)(dlgSaveFile.OpenFile()));  // AKTION!
@@ -342,8 +343,8 @@ namespace IMPServer
                 {
                     String saveFileName = dlgSaveFile.FileName;
                     rk = Registry.CurrentUser.OpenSubKey(RegString, true);
-                    rk.SetValue("PathCSV", saveFileName.Substring(0, saveFileName.LastIndexOf('\\')));
-                    saveFileName = saveFileName.Substring(saveFileName.LastIndexOf('\\') + 1);
+                    rk.SetValue("PathCSV", saveFileName.Substring(0, saveFileName.LastIndexOf(Path.DirectorySeparatorChar)));
+                    saveFileName = saveFileName.Substring(saveFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     int iEnd = saveFileName.LastIndexOf('.');
                     if (iEnd > 0) saveFileName = saveFileName.Substring(0, iEnd);
                     ExportData(outStream);
