@@ -111,6 +111,82 @@ namespace IMPServer.Tests
             }
         }
 
+        [Fact]
+        public void CsvExportWritesRowsInCelsiusAndFahrenheitWithHumidityInPercent()
+        {
+            foreach (bool fahrenheit in new[] { false, true })
+            {
+                Harness.Reset("OptionTemperatureUnit", fahrenheit.ToString());
+                string csv = Path.Combine(Harness.TempDir(), "m.csv");
+                using (Dialogs dialogs = new Dialogs(Accept))
+                using (IMPServerForm form = Open(file, dialogs))
+                {
+                    Harness.Get<SaveFileDialog>(form, "dlgSaveFile").FileName = csv;
+                    Harness.Click(form, "ExportFileMenuItem_Click");
+                    string[] lines = File.ReadAllLines(csv);
+                    // the degree sign follows the system's default encoding
+                    Assert.Contains(lines, l => l.StartsWith("#; hh:mm:ss; ") && l.EndsWith(fahrenheit ? "F;" : "C;"));
+                    string[] row = Array.Find(lines, l => l.StartsWith("0001;")).Split(';');
+                    MeasureValueArray first = Values(form)[0];
+                    double t = fahrenheit ? first[0] * 9 / 5 + 32 : first[0];
+                    Assert.Equal(t.ToString("00.00"), row[2].Trim());
+                    Assert.Equal(first[10].ToString("00.00"), row[12].Trim());
+                }
+            }
+        }
+
+        [Fact]
+        public void AnalysisModesRedrawTheTemperatureChart()
+        {
+            using (Dialogs dialogs = new Dialogs(f => DialogResult.OK))
+            using (IMPServerForm form = Open(file, dialogs))
+            {
+                List<MeasureValueArray> v = Values(form);
+                ZedGraphControl zg1 = Chart(form, "zg1");
+                double dt = v[1].time, average = 0;
+                for (int i = 0; i < 10; i++)
+                    average += v[2][i] / 10;
+                double[] expected = { v[2][0], (v[2][0] - v[1][0]) / dt, (v[2][0] - 2 * v[1][0] + v[0][0]) / dt / dt,
+                    (v[0][0] + v[1][0] + v[2][0]) * dt, v[2][0] - average };
+                string[] titles = { "Temperature in °C", "First derivation", "Second derivation", "Integration of temperature", "Temperature - Temperature average" };
+                for (int mode = 0; mode < 5; mode++)
+                {
+                    Call(form, "switchCalculationX_Click", Harness.Get<PictureBox>(form, "pictureBox" + mode), EventArgs.Empty);
+                    Assert.StartsWith(titles[mode], zg1.GraphPane.YAxis.Title.Text);
+                    IPointList p = zg1.GraphPane.CurveList[0].Points;
+                    Assert.Equal(expected[mode], p[2].Y, 6);
+                }
+            }
+        }
+
+        [Fact]
+        public void CropKeepsTheShownAreaAndMovesTheStart()
+        {
+            using (Dialogs dialogs = new Dialogs(f => DialogResult.Yes))
+            using (IMPServerForm form = Open(file, dialogs))
+            {
+                List<MeasureValueArray> v = Values(form);
+                double kept = v[21][0];
+                ZedGraphControl zg1 = Chart(form, "zg1");
+                double factor = (double)Harness.Call(form, "TimeUnitFaktor");
+                zg1.GraphPane.XAxis.Scale.Min = 200 / factor;
+                zg1.GraphPane.XAxis.Scale.Max = 500 / factor;
+                MeasureData md = Harness.Get<MeasureData>(form, "MD");
+                string start = DateTime.Parse(md.MeasureDate + "T" + md.MeasureTime).AddSeconds(210).ToString("HH:mm");
+                Harness.Click(form, "CropMeasureData_Click");
+                Assert.Equal(30, v.Count);
+                Assert.Equal(kept, v[0][0]);
+                Assert.Equal(10, v[1].time);
+                Assert.Equal(start, Harness.Get<Control>(form, "textBoxMeasureTime").Text);
+                Assert.Equal(30, zg1.GraphPane.CurveList[0].Points.Count);
+            }
+        }
+
+        private static void Call(object target, string method, params object[] args)
+        {
+            Harness.Call(target, method, args);
+        }
+
         private static void Patch(string path, string from, string to)
         {
             byte[] bytes = File.ReadAllBytes(path);
