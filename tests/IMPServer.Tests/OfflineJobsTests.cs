@@ -112,6 +112,44 @@ namespace IMPServer.Tests
         }
 
         [Fact]
+        public void FileOpensFromCommandLineMenuRecentListAndDropWithNotesPreview()
+        {
+            Harness.Reset("PathIMP", Path.GetTempPath()); // the test runner has no entry assembly for the default folder
+            using (Dialogs dialogs = new Dialogs(Accept))
+            {
+                using (IMPServerForm form = Harness.Start(file))
+                    Assert.Equal(100, Values(form).Count);
+                using (IMPServerForm form = Harness.Start())
+                {
+                    Harness.Get<OpenFileDialog>(form, "dlgOpenFile").FileName = file;
+                    Harness.Click(form, "OpenFileMenuItem_Click");
+                    Assert.Equal(100, Values(form).Count);
+                    Assert.Equal(Path.GetDirectoryName(file), Harness.Setting("PathIMP"));
+                    Values(form).Clear();
+                    ToolStripItem recent = Harness.Get<ToolStripMenuItem>(form, "RecentFilesMenuItem").DropDownItems[0];
+                    Assert.Equal("1   " + file, recent.Text);
+                    recent.PerformClick();
+                    Assert.Equal(100, Values(form).Count);
+
+                    Values(form).Clear();
+                    DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
+                    DragEventArgs drag = new DragEventArgs(data, 0, 100, 100, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+                    Call(form, "IMPServerForm_DragEnter", form, drag);
+                    Assert.Equal(DragDropEffects.Copy, drag.Effect);
+                    Call(form, "IMPServerForm_DragOver", form, new DragEventArgs(data, 0, 120, 110, DragDropEffects.Copy, DragDropEffects.None));
+                    Call(form, "IMPServerForm_DragDrop", form, drag);
+                    Assert.Equal(100, Values(form).Count);
+                    Assert.StartsWith("m\n\r\n\r", Harness.Get<Control>(form, "DDLabel").Text);
+                    Assert.DoesNotContain(dialogs.Seen, s => s.StartsWith("Error"));
+
+                    DragEventArgs other = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "a.csv" }), 0, 1, 1, DragDropEffects.Copy, DragDropEffects.None);
+                    Call(form, "IMPServerForm_DragEnter", form, other);
+                    Assert.Equal(DragDropEffects.None, other.Effect);
+                }
+            }
+        }
+
+        [Fact]
         public void CsvExportWritesRowsInCelsiusAndFahrenheitWithHumidityInPercent()
         {
             foreach (bool fahrenheit in new[] { false, true })
