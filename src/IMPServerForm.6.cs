@@ -14,6 +14,14 @@ namespace IMPServer
 	public partial class IMPServerForm : System.Windows.Forms.Form
 	{
 		#region UpdatePrinting
+		// libgdiplus (Mono) gives a new bitmap 0 dpi, which SetResolution below refuses; Windows gives the screen's.
+		static Bitmap NewBitmap(int width, int height)
+		{
+			Bitmap bitmap = new Bitmap(width, height);
+			if (bitmap.HorizontalResolution <= 0) bitmap.SetResolution(96, 96);
+			return bitmap;
+		}
+
 		/// <summary>Das Messprotokoll wird gedruckt.</summary>
 		private void printDoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
@@ -58,7 +66,7 @@ namespace IMPServer
 				    textBoxIMPDate.BackColor = Color.White;
 				    textBoxIMPTime.BackColor = Color.White;
 
-                    GraphicBitmap = new Bitmap(GroupIMP.Width, GroupIMP.Height);
+                    GraphicBitmap = NewBitmap(GroupIMP.Width, GroupIMP.Height);
 
             		float flHResolution = e.Graphics.DpiX;
 			        Graphics gr = GroupIMP.CreateGraphics();
@@ -97,7 +105,7 @@ namespace IMPServer
 				    textBoxNotes2.BackColor = Color.White;
 				    textBoxTesterConfig.BackColor = Color.White;
 
-                    GraphicBitmap = new Bitmap(tabPage1.Width, tabPage1.Height);
+                    GraphicBitmap = NewBitmap(tabPage1.Width, tabPage1.Height);
 
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
 
@@ -124,7 +132,7 @@ namespace IMPServer
 				    e.HasMorePages = false;
 				    PrintPageCounter = 0;
 
-                    GraphicBitmap = new Bitmap(zg1.Width, zg1.Height);
+                    GraphicBitmap = NewBitmap(zg1.Width, zg1.Height);
 
             		// The charts use 120/96 instead of 130/96. A 96 dpi chart prints at about 80 %
             		// of its screen size.
@@ -133,7 +141,7 @@ namespace IMPServer
 				    zg1.DrawToBitmap(GraphicBitmap, sourceRectangle);
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(30, 200));
 
-                    GraphicBitmap = new Bitmap(zg2.Width, zg2.Height);
+                    GraphicBitmap = NewBitmap(zg2.Width, zg2.Height);
 
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 
@@ -142,14 +150,14 @@ namespace IMPServer
 				    // column at x = 389, one above the other.
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(30, 700));
 
-                    GraphicBitmap = new Bitmap(zg3.Width, zg3.Height);
+                    GraphicBitmap = NewBitmap(zg3.Width, zg3.Height);
 
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 
 				    zg3.DrawToBitmap(GraphicBitmap, sourceRectangle);
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(389, 700));
 
-                    GraphicBitmap = new Bitmap(zg4.Width, zg4.Height);
+                    GraphicBitmap = NewBitmap(zg4.Width, zg4.Height);
 
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 

@@ -220,6 +220,28 @@ namespace IMPServer.Tests
             }
         }
 
+        [Fact]
+        public void PrintPreviewRendersTheProtocolAndTheChartPages()
+        {
+            using (Dialogs dialogs = new Dialogs(f => DialogResult.Cancel))
+            using (IMPServerForm form = Open(file, dialogs))
+            {
+                Harness.Click(form, "PrintPreviewMenuItem_Click");
+                Harness.Click(form, "PrintFileMenuItem_Click");
+                Assert.Contains(dialogs.Seen, s => s.Contains("Page") && s.EndsWith("Close"));
+                Assert.Contains(dialogs.Seen, s => s.StartsWith("Print: Print"));
+                // No printer here: the page handler draws each page into a bitmap, as the preview would.
+                for (int page = 0; page < 2; page++)
+                    using (Bitmap bitmap = new Bitmap(850, 1100))
+                    using (Graphics g = Graphics.FromImage(bitmap))
+                    {
+                        var e = new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
+                        Call(form, "printDoc_PrintPage", form, e);
+                        Assert.Equal(page == 0, e.HasMorePages);
+                    }
+            }
+        }
+
         private static void Call(object target, string method, params object[] args)
         {
             Harness.Call(target, method, args);
