@@ -228,7 +228,7 @@ namespace IMPServer.Tests
             {
                 Harness.Click(form, "PrintPreviewMenuItem_Click");
                 Harness.Click(form, "PrintFileMenuItem_Click");
-                Assert.Contains(dialogs.Seen, s => s.Contains("Page") && s.EndsWith("Close"));
+                Assert.Contains(dialogs.Seen, s => s.Contains("Page 1") && s.Contains("Close"));
                 Assert.Contains(dialogs.Seen, s => s.StartsWith("Print: Print"));
                 // No printer here: the page handler draws each page into a bitmap, as the preview would.
                 for (int page = 0; page < 2; page++)
@@ -239,6 +239,53 @@ namespace IMPServer.Tests
                         Call(form, "printDoc_PrintPage", form, e);
                         Assert.Equal(page == 0, e.HasMorePages);
                     }
+            }
+        }
+
+        [Fact]
+        public void SummaryAndShakingChartsShowTheMeasurement()
+        {
+            using (Dialogs dialogs = new Dialogs(f => DialogResult.OK))
+            using (IMPServerForm form = Open(file, dialogs))
+            {
+                List<MeasureValueArray> v = Values(form);
+                double mean = 0;
+                foreach (MeasureValueArray m in v)
+                    mean += m[0] / v.Count;
+                Control[,] summary = Harness.Get<Control[,]>(form, "LabelSensorSummary");
+                Assert.Equal(mean.ToString("0.0") + "°C", summary[0, 1].Text);
+                Assert.Contains("100 Values * 10 Sensors", Dialogs.AllText(form));
+                Assert.Equal("150.0 rpm / 150.0 rpm", Harness.Get<Control>(form, "labelShakeFrequenz").Text);
+                Assert.True(Chart(form, "zg2").GraphPane.CurveList[0].Points.Count > 100);
+                Assert.True(Chart(form, "zg3").GraphPane.CurveList[0].Points.Count > 100);
+                Assert.True(Chart(form, "zg4").GraphPane.CurveList[0].Points.Count > 100);
+            }
+        }
+
+        [Fact]
+        public void SmoothingAndSensorBoxesChangeTheCurves()
+        {
+            using (Dialogs dialogs = new Dialogs(f => DialogResult.OK))
+            using (IMPServerForm form = Open(file, dialogs))
+            {
+                List<MeasureValueArray> v = Values(form);
+                TrackBar bar = Harness.Get<TrackBar>(form, "trackBarNumberOfItemsToAverage");
+                bar.Value = 2;
+                Call(form, "trackBarNumberOfItemsToAverage_MouseUp", bar, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                int n = int.Parse(Harness.Get<Control>(form, "textBoxNumberOfItemsToAverage").Text);
+                double y = 0;
+                for (int i = 0; i < n; i++)
+                    y += v[10 - i][0] / n;
+                IPointList points = Chart(form, "zg1").GraphPane.CurveList[0].Points;
+                Assert.Equal(y, points[10].Y, 9);
+
+                CheckBox box = Harness.Get<CheckBox[]>(form, "SensorOn1")[0];
+                Call(form, "SensorXcheckBox1_Click", box, EventArgs.Empty);
+                Assert.False(box.Checked);
+                Assert.Equal(0, points.Count);
+                Call(form, "SensorXcheckBox1_Click", box, EventArgs.Empty);
+                Assert.True(box.Checked);
+                Assert.Equal(100, Chart(form, "zg1").GraphPane.CurveList[0].Points.Count);
             }
         }
 
