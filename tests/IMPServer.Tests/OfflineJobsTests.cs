@@ -289,6 +289,51 @@ namespace IMPServer.Tests
             }
         }
 
+        [Fact]
+        public void AxisDialogCopyValuesAndZoomReadoutWorkOnTheTemperatureChart()
+        {
+            string copied = null;
+            using (Dialogs dialogs = new Dialogs(f =>
+            {
+                if (f is FormAxesOptions)
+                {
+                    Harness.Get<CheckBox>(f, "checkBoxMinimumAuto").Checked = Harness.Get<CheckBox>(f, "checkBoxMaximumAuto").Checked = false;
+                    Harness.Get<TextBox>(f, "textBoxMinimum").Text = "10";
+                    Harness.Get<TextBox>(f, "textBoxMaximum").Text = "50";
+                    Harness.Get<Button>(f, "not_btnOK").PerformClick();
+                }
+                if (f is FormCopyValuesToClipboard)
+                    copied = Harness.Get<TextBox>(f, "textBoxLow").Text;
+                return DialogResult.OK;
+            }))
+            using (IMPServerForm form = Open(file, dialogs))
+            {
+                ZedGraphControl zg1 = Chart(form, "zg1");
+                RectangleF chart = zg1.GraphPane.Chart.Rect;
+                Call(form, "zg1_DoubleClick", zg1, new MouseEventArgs(MouseButtons.Left, 2, (int)chart.Left - 5, (int)(chart.Top + chart.Height / 2), 0));
+                Assert.Equal(10, zg1.GraphPane.YAxis.Scale.Min);
+                Assert.Equal(50, zg1.GraphPane.YAxis.Scale.Max);
+
+                double factor = (double)Harness.Call(form, "TimeUnitFaktor");
+                zg1.GraphPane.XAxis.Scale.Min = 200 / factor;
+                zg1.GraphPane.XAxis.Scale.Max = 500 / factor;
+                Harness.Click(form, "CopyValuesToClipboard_Click");
+                Assert.StartsWith(Values(form)[20][0].ToString("F2") + "\t", copied);
+
+                Harness.Click(form, "ShowZoomAreaValues_Click");
+                zg1.AxisChange();
+                chart = zg1.GraphPane.Chart.Rect;
+                Call(form, "zg1_MouseMoveEvent", zg1, new MouseEventArgs(MouseButtons.None, 0, (int)(chart.Left + chart.Width / 4), (int)(chart.Top + chart.Height / 2), 0));
+                TextObj readout = (TextObj)zg1.GraphPane.GraphObjList.Find(o => "wiederfind".Equals(o.Tag));
+                Assert.True(readout.IsVisible);
+                Assert.Matches(@"^\( \d+ ; \d+\.\d\d ; \d+\.\d\d \)$", readout.Text);
+                Call(form, "zg1_MouseDownEvent", zg1, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Call(form, "zg1_MouseMoveEvent", zg1, new MouseEventArgs(MouseButtons.Left, 0, (int)(chart.Left + chart.Width / 2), (int)(chart.Top + chart.Height / 3), 0));
+                Assert.Contains(" ) - ( ", readout.Text);
+                Assert.Contains(" ) = ( ", readout.Text);
+            }
+        }
+
         private static void Call(object target, string method, params object[] args)
         {
             Harness.Call(target, method, args);
