@@ -303,7 +303,7 @@ namespace IMPServer.Tests
                     Harness.Get<Button>(f, "not_btnOK").PerformClick();
                 }
                 if (f is FormCopyValuesToClipboard)
-                    copied = Harness.Get<TextBox>(f, "textBoxLow").Text;
+                    Harness.Get<Button>(f, "buttonCopy1").PerformClick();
                 return DialogResult.OK;
             }))
             using (IMPServerForm form = Open(file, dialogs))
@@ -318,7 +318,9 @@ namespace IMPServer.Tests
                 zg1.GraphPane.XAxis.Scale.Min = 200 / factor;
                 zg1.GraphPane.XAxis.Scale.Max = 500 / factor;
                 Harness.Click(form, "CopyValuesToClipboard_Click");
-                Assert.StartsWith(Values(form)[20][0].ToString("F2") + "\t", copied);
+                copied = Clipboard.GetText();
+                Assert.StartsWith("A01\tH01", copied);
+                Assert.Contains(Environment.NewLine + Values(form)[20][0].ToString("F2") + "\t", copied);
 
                 Harness.Click(form, "ShowZoomAreaValues_Click");
                 zg1.AxisChange();
