@@ -820,6 +820,17 @@ namespace IMPServer
             }
             try
             {
+                // Mono: ZedGraphControl makes its window in its constructor, before it has a parent,
+                // and that window stays outside the form; joining its page again moves it in.
+                foreach (ZedGraphControl zg in new ZedGraphControl[] { zg1, zg2, zg3, zg4, zg5 })
+                {
+                    Control page = zg.Parent;
+                    page.Handle.ToString();
+                    int index = page.Controls.GetChildIndex(zg);
+                    page.Controls.Remove(zg);
+                    page.Controls.Add(zg);
+                    page.Controls.SetChildIndex(zg, index);
+                }
                 CreateGraph1(zg1);
                 CreateGraph2(zg2);
                 CreateGraph3(zg3);
