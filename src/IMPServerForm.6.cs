@@ -22,6 +22,24 @@ namespace IMPServer
 			return bitmap;
 		}
 
+		// Mono's DrawToBitmap paints the control alone, without its child controls; they are drawn in after it.
+		static void DrawToBitmapWithChildren(Control control, Bitmap bitmap, Rectangle bounds)
+		{
+			control.DrawToBitmap(bitmap, bounds);
+			if (Type.GetType("Mono.Runtime") == null) return;
+			using (Graphics g = Graphics.FromImage(bitmap))
+				for (int i = control.Controls.Count - 1; i >= 0; i--)
+				{
+					Control child = control.Controls[i];
+					if (!child.Visible || child.Width <= 0 || child.Height <= 0) continue;
+					using (Bitmap part = NewBitmap(child.Width, child.Height))
+					{
+						DrawToBitmapWithChildren(child, part, new Rectangle(0, 0, child.Width, child.Height));
+						g.DrawImage(part, child.Left, child.Top, child.Width, child.Height);
+					}
+				}
+		}
+
 		/// <summary>Das Messprotokoll wird gedruckt.</summary>
 		private void printDoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
@@ -76,7 +94,7 @@ namespace IMPServer
 			        // bitmap becomes about 130 dpi and prints at roughly 74 % of its screen size.
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
 
-				    GroupIMP.DrawToBitmap(GraphicBitmap, sourceRectangle);
+				    DrawToBitmapWithChildren(GroupIMP, GraphicBitmap, sourceRectangle);
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(40, 170));
 
 				    GroupIMP.BackColor = IMPGroupBackColor;
@@ -109,7 +127,7 @@ namespace IMPServer
 
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
 
-				    tabPage1.DrawToBitmap(GraphicBitmap, sourceRectangle);
+				    DrawToBitmapWithChildren(tabPage1, GraphicBitmap, sourceRectangle);
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(25, 300));
 
 				    tabPage1.BackColor = tabPage1BackColor;

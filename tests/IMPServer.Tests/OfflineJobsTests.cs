@@ -208,6 +208,11 @@ namespace IMPServer.Tests
                         var e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
                         Call(form, "printDoc_PrintPage", form, e); // as the preview calls it
                         Assert.Equal(page == 0, e.HasMorePages);
+                        int ink = 0; // the summary's texts, on page 1 below the title
+                        for (int x = 40; x < 640; x += 2)
+                            for (int y = 350; y < 580; y += 2)
+                                ink += bitmap.GetPixel(x, y).R < 128 ? 1 : 0;
+                        Assert.True(ink > 300, "page " + page + ": " + ink);
                     }
             }
         }
