@@ -825,7 +825,7 @@ namespace IMPServer
                 foreach (ZedGraphControl zg in new ZedGraphControl[] { zg1, zg2, zg3, zg4, zg5 })
                 {
                     Control page = zg.Parent;
-                    page.Handle.ToString();
+                    IntPtr pageWindow = page.Handle; // made first, so the chart's window can join it
                     int index = page.Controls.GetChildIndex(zg);
                     page.Controls.Remove(zg);
                     page.Controls.Add(zg);

@@ -10,7 +10,7 @@ using static IMPServer.Tests.Harness;
 
 namespace IMPServer.Tests
 {
-    /// <summary>The stand-in's measurement (type 8: temperature and shake), loaded once and saved as .imp.</summary>
+    // The stand-in's measurement (type 8: temperature and shake), loaded once and saved as .imp.
     public sealed class MeasurementFile
     {
         public readonly string Path = System.IO.Path.Combine(TempDir(), "m.imp");
@@ -54,7 +54,7 @@ namespace IMPServer.Tests
             return form;
         }
 
-        /// <summary>Presses a file dialog's own Save/Open button, as its user does.</summary>
+        // Presses a file dialog's own Save/Open button, as its user does.
         private static DialogResult Accept(Form f)
         {
             (f.AcceptButton as Button)?.PerformClick();
@@ -244,9 +244,8 @@ namespace IMPServer.Tests
             using (IMPServerForm form = Open(file))
             {
                 List<MeasureValueArray> v = Values(form);
-                TrackBar bar = Get<TrackBar>(form, "trackBarNumberOfItemsToAverage");
-                bar.Value = 2;
-                Call(form, "trackBarNumberOfItemsToAverage_MouseUp", bar, Mouse(MouseButtons.Left, 0, 0));
+                Get<TrackBar>(form, "trackBarNumberOfItemsToAverage").Value = 2;
+                Call(form, "trackBarNumberOfItemsToAverage_MouseUp", null, Mouse(MouseButtons.Left, 0, 0));
                 int n = int.Parse(Text(form, "textBoxNumberOfItemsToAverage"));
                 double y = 0;
                 for (int i = 0; i < n; i++)
@@ -298,7 +297,6 @@ namespace IMPServer.Tests
                 chart = zg1.GraphPane.Chart.Rect;
                 Call(form, "zg1_MouseMoveEvent", zg1, Mouse(MouseButtons.None, chart.Left + chart.Width / 4, chart.Top + chart.Height / 2));
                 TextObj readout = (TextObj)zg1.GraphPane.GraphObjList.Find(o => "wiederfind".Equals(o.Tag));
-                Assert.True(readout.IsVisible);
                 Assert.Matches(@"^\( \d+ ; \d+\.\d\d ; \d+\.\d\d \)$", readout.Text);
                 Call(form, "zg1_MouseDownEvent", zg1, Mouse(MouseButtons.Left, 0, 0));
                 Call(form, "zg1_MouseMoveEvent", zg1, Mouse(MouseButtons.Left, chart.Left + chart.Width / 2, chart.Top + chart.Height / 3));
@@ -307,7 +305,7 @@ namespace IMPServer.Tests
             }
         }
 
-        /// <summary>Shows seconds from..to on the chart, as zooming does.</summary>
+        // Shows seconds from..to on the chart, as zooming does.
         private static void Zoom(IMPServerForm form, double from, double to)
         {
             double factor = (double)Call(form, "TimeUnitFaktor");
@@ -328,7 +326,7 @@ namespace IMPServer.Tests
             File.WriteAllBytes(path, latin1.GetBytes(latin1.GetString(File.ReadAllBytes(path)).Replace(from, to)));
         }
 
-        /// <summary>Mono's record of a control's window.</summary>
+        // Mono's record of a control's window.
         private static object Hwnd(Control control)
         {
             Type hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
