@@ -14,6 +14,32 @@ namespace IMPServer
 	public partial class IMPServerForm : System.Windows.Forms.Form
 	{
 		#region UpdatePrinting
+		// libgdiplus (Mono) gives a new bitmap 0 dpi, which SetResolution below refuses; Windows gives the screen's.
+		static Bitmap NewBitmap(int width, int height)
+		{
+			Bitmap bitmap = new Bitmap(width, height);
+			if (bitmap.HorizontalResolution <= 0) bitmap.SetResolution(96, 96);
+			return bitmap;
+		}
+
+		// Mono's DrawToBitmap paints the control alone, without its child controls; they are drawn in after it.
+		static void DrawToBitmapWithChildren(Control control, Bitmap bitmap, Rectangle bounds)
+		{
+			control.DrawToBitmap(bitmap, bounds);
+			if (Type.GetType("Mono.Runtime") == null) return;
+			using (Graphics g = Graphics.FromImage(bitmap))
+				for (int i = control.Controls.Count - 1; i >= 0; i--)
+				{
+					Control child = control.Controls[i];
+					if (!child.Visible || child.Width <= 0 || child.Height <= 0) continue;
+					using (Bitmap part = NewBitmap(child.Width, child.Height))
+					{
+						DrawToBitmapWithChildren(child, part, new Rectangle(0, 0, child.Width, child.Height));
+						g.DrawImage(part, child.Left, child.Top, child.Width, child.Height);
+					}
+				}
+		}
+
 		/// <summary>Das Messprotokoll wird gedruckt.</summary>
 		private void printDoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
@@ -58,7 +84,7 @@ namespace IMPServer
 				    textBoxIMPDate.BackColor = Color.White;
 				    textBoxIMPTime.BackColor = Color.White;
 
-                    GraphicBitmap = new Bitmap(GroupIMP.Width, GroupIMP.Height);
+                    GraphicBitmap = NewBitmap(GroupIMP.Width, GroupIMP.Height);
 
             		float flHResolution = e.Graphics.DpiX;
 			        Graphics gr = GroupIMP.CreateGraphics();
@@ -68,7 +94,7 @@ namespace IMPServer
 			        // bitmap becomes about 130 dpi and prints at roughly 74 % of its screen size.
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
 
-				    GroupIMP.DrawToBitmap(GraphicBitmap, sourceRectangle);
+				    DrawToBitmapWithChildren(GroupIMP, GraphicBitmap, sourceRectangle);
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(40, 170));
 
 				    GroupIMP.BackColor = IMPGroupBackColor;
@@ -97,11 +123,11 @@ namespace IMPServer
 				    textBoxNotes2.BackColor = Color.White;
 				    textBoxTesterConfig.BackColor = Color.White;
 
-                    GraphicBitmap = new Bitmap(tabPage1.Width, tabPage1.Height);
+                    GraphicBitmap = NewBitmap(tabPage1.Width, tabPage1.Height);
 
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
 
-				    tabPage1.DrawToBitmap(GraphicBitmap, sourceRectangle);
+				    DrawToBitmapWithChildren(tabPage1, GraphicBitmap, sourceRectangle);
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(25, 300));
 
 				    tabPage1.BackColor = tabPage1BackColor;
@@ -124,7 +150,7 @@ namespace IMPServer
 				    e.HasMorePages = false;
 				    PrintPageCounter = 0;
 
-                    GraphicBitmap = new Bitmap(zg1.Width, zg1.Height);
+                    GraphicBitmap = NewBitmap(zg1.Width, zg1.Height);
 
             		// The charts use 120/96 instead of 130/96. A 96 dpi chart prints at about 80 %
             		// of its screen size.
@@ -133,7 +159,7 @@ namespace IMPServer
 				    zg1.DrawToBitmap(GraphicBitmap, sourceRectangle);
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(30, 200));
 
-                    GraphicBitmap = new Bitmap(zg2.Width, zg2.Height);
+                    GraphicBitmap = NewBitmap(zg2.Width, zg2.Height);
 
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 
@@ -142,14 +168,14 @@ namespace IMPServer
 				    // column at x = 389, one above the other.
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(30, 700));
 
-                    GraphicBitmap = new Bitmap(zg3.Width, zg3.Height);
+                    GraphicBitmap = NewBitmap(zg3.Width, zg3.Height);
 
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 
 				    zg3.DrawToBitmap(GraphicBitmap, sourceRectangle);
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(389, 700));
 
-                    GraphicBitmap = new Bitmap(zg4.Width, zg4.Height);
+                    GraphicBitmap = NewBitmap(zg4.Width, zg4.Height);
 
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 

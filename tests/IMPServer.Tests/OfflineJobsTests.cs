@@ -1,0 +1,336 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using ZedGraph;
+using static IMPServer.Tests.Harness;
+
+namespace IMPServer.Tests
+{
+    // The stand-in's measurement (type 8: temperature and shake), loaded once and saved as .imp.
+    public sealed class MeasurementFile
+    {
+        public readonly string Path = System.IO.Path.Combine(TempDir(), "m.imp");
+
+        public MeasurementFile()
+        {
+            using (Device device = new Device())
+            {
+                Reset("COMPort", device.Port, "DateTimeDifferenceOption", 2);
+                using (new Dialogs(f => DialogResult.OK))
+                using (IMPServerForm form = Start())
+                {
+                    Click(form, "buttonLoadMeasureData_Click");
+                    Call(form, "WriteToFile", new FileStream(Path, FileMode.Create));
+                }
+            }
+        }
+    }
+
+    [Collection("form")]
+    public class OfflineJobsTests : IClassFixture<MeasurementFile>, IDisposable
+    {
+        private readonly string file;
+        private readonly Dialogs dialogs;
+        private Func<Form, DialogResult> answer = f => DialogResult.OK;
+
+        public OfflineJobsTests(MeasurementFile data)
+        {
+            file = data.Path;
+            Reset();
+            dialogs = new Dialogs(f => answer(f));
+        }
+
+        public void Dispose() => dialogs.Dispose();
+
+        private static IMPServerForm Open(string path)
+        {
+            IMPServerForm form = Start();
+            Call(form, "OpenFile", path);
+            Pump(100);
+            return form;
+        }
+
+        // Presses a file dialog's own Save/Open button, as its user does.
+        private static DialogResult Accept(Form f)
+        {
+            (f.AcceptButton as Button)?.PerformClick();
+            return DialogResult.OK;
+        }
+
+        private static List<MeasureValueArray> Values(IMPServerForm form) => Get<MeasureData>(form, "MD").MVAList;
+        private static ZedGraphControl Chart(IMPServerForm form, string name = "zg1") => Get<ZedGraphControl>(form, name);
+        private static string Text(IMPServerForm form, string name) => Get<Control>(form, name).Text;
+
+        [Fact]
+        public void SavedFileOpensAgainWithItsChecksumAndTheVersionGate()
+        {
+            string copy = Path.Combine(TempDir(), "copy.imp");
+            answer = Accept;
+            using (IMPServerForm form = Open(file))
+            {
+                Assert.Equal(100, Values(form).Count);
+                Assert.Equal("IMP00042", Text(form, "textBoxIMPSerialNumber"));
+                Get<SaveFileDialog>(form, "dlgSaveFile").FileName = copy;
+                Click(form, "SaveFileMenuItem_Click");
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
+                Assert.DoesNotContain(dialogs.Seen, s => s.StartsWith("Data corrupt"));
+            }
+            // A changed value breaks the checksum; a newer version asks first, Cancel keeps the old data.
+            Patch(copy, "IMP00042", "IMP00043");
+            using (IMPServerForm form = Open(copy))
+            {
+                Assert.Contains(dialogs.Seen, s => s.StartsWith("Data corrupt"));
+                Patch(copy, "1.3.0.0", "1.9.0.0");
+                answer = f => DialogResult.Cancel;
+                Call(form, "OpenFile", copy);
+                Assert.Equal("IMP00043", Text(form, "textBoxIMPSerialNumber"));
+                answer = f => DialogResult.OK;
+                Call(form, "OpenFile", copy);
+                Assert.Contains(dialogs.Seen, s => s.Contains("This version: 1.3.0.0") && s.Contains("File version: 1.9.0.0"));
+                Assert.Contains(copy, form.Text);
+            }
+        }
+
+        [Fact]
+        public void OpensByCommandLineMenuRecentListAndDrop()
+        {
+            Reset("PathIMP", Path.GetTempPath()); // the test runner has no entry assembly
+            answer = Accept;
+            using (IMPServerForm form = Start(file))
+                Assert.Equal(100, Values(form).Count);
+            using (IMPServerForm form = Start())
+            {
+                Get<OpenFileDialog>(form, "dlgOpenFile").FileName = file;
+                Click(form, "OpenFileMenuItem_Click");
+                Assert.Equal(100, Values(form).Count);
+                Assert.Equal(Path.GetDirectoryName(file), Setting("PathIMP"));
+                Values(form).Clear();
+                ToolStripItem recent = Get<ToolStripMenuItem>(form, "RecentFilesMenuItem").DropDownItems[0];
+                Assert.Equal("1   " + file, recent.Text);
+                recent.PerformClick();
+                Assert.Equal(100, Values(form).Count);
+
+                Values(form).Clear();
+                DragEventArgs drag = Drag(file), other = Drag("a.csv");
+                Call(form, "IMPServerForm_DragEnter", form, drag);
+                Assert.Equal(DragDropEffects.Copy, drag.Effect);
+                Call(form, "IMPServerForm_DragOver", form, Drag(file));
+                Call(form, "IMPServerForm_DragDrop", form, drag);
+                Assert.Equal(100, Values(form).Count);
+                Assert.StartsWith("m\n\r\n\r", Text(form, "DDLabel")); // the notes preview
+                Call(form, "IMPServerForm_DragEnter", form, other);
+                Assert.Equal(DragDropEffects.None, other.Effect);
+            }
+        }
+
+        [Fact]
+        public void CsvRowsInCelsiusAndFahrenheitKeepHumidityInPercent()
+        {
+            answer = Accept;
+            foreach (bool fahrenheit in new[] { false, true })
+            {
+                Reset("OptionTemperatureUnit", fahrenheit.ToString());
+                string csv = Path.Combine(TempDir(), "m.csv");
+                using (IMPServerForm form = Open(file))
+                {
+                    Get<SaveFileDialog>(form, "dlgSaveFile").FileName = csv;
+                    Click(form, "ExportFileMenuItem_Click");
+                    string[] lines = File.ReadAllLines(csv);
+                    Assert.Contains(lines, l => l.StartsWith("#; hh:mm:ss; ") && l.EndsWith(fahrenheit ? "F;" : "C;"));
+                    string[] row = Array.Find(lines, l => l.StartsWith("0001;")).Split(';');
+                    MeasureValueArray first = Values(form)[0];
+                    Assert.Equal((fahrenheit ? first[0] * 9 / 5 + 32 : first[0]).ToString("00.00"), row[2].Trim());
+                    Assert.Equal(first[10].ToString("00.00"), row[12].Trim()); // humidity
+                }
+            }
+        }
+
+        [Fact]
+        public void AnalysisModesRedrawTheTemperatureChart()
+        {
+            using (IMPServerForm form = Open(file))
+            {
+                List<MeasureValueArray> v = Values(form);
+                ZedGraphControl zg1 = Chart(form);
+                double dt = v[1].time, average = 0;
+                for (int i = 0; i < 10; i++)
+                    average += v[2][i] / 10;
+                double[] expected = { v[2][0], (v[2][0] - v[1][0]) / dt, (v[2][0] - 2 * v[1][0] + v[0][0]) / dt / dt,
+                    (v[0][0] + v[1][0] + v[2][0]) * dt, v[2][0] - average };
+                string[] titles = { "Temperature in", "First", "Second", "Integration", "Temperature -" };
+                for (int mode = 0; mode < 5; mode++)
+                {
+                    Call(form, "switchCalculationX_Click", Get<PictureBox>(form, "pictureBox" + mode), EventArgs.Empty);
+                    Assert.StartsWith(titles[mode], zg1.GraphPane.YAxis.Title.Text);
+                    Assert.Equal(expected[mode], zg1.GraphPane.CurveList[0].Points[2].Y, 6);
+                }
+            }
+        }
+
+        [Fact]
+        public void CropKeepsTheShownAreaAndMovesTheStart()
+        {
+            answer = f => DialogResult.Yes;
+            using (IMPServerForm form = Open(file))
+            {
+                List<MeasureValueArray> v = Values(form);
+                double kept = v[21][0];
+                MeasureData md = Get<MeasureData>(form, "MD");
+                string start = DateTime.Parse(md.MeasureDate + "T" + md.MeasureTime).AddSeconds(210).ToString("HH:mm");
+                Zoom(form, 200, 500);
+                Click(form, "CropMeasureData_Click");
+                Assert.Equal(30, v.Count);
+                Assert.Equal(kept, v[0][0]);
+                Assert.Equal(10, v[1].time);
+                Assert.Equal(start, Text(form, "textBoxMeasureTime"));
+                Assert.Equal(30, Chart(form).GraphPane.CurveList[0].Points.Count);
+            }
+        }
+
+        [Fact]
+        public void PrintPreviewRendersTheProtocolAndTheChartPages()
+        {
+            answer = f => DialogResult.Cancel;
+            using (IMPServerForm form = Open(file))
+            {
+                Click(form, "PrintPreviewMenuItem_Click");
+                Click(form, "PrintFileMenuItem_Click");
+                Assert.Contains(dialogs.Seen, s => s.Contains("Page 1") && s.Contains("Close"));
+                Assert.Contains(dialogs.Seen, s => s.StartsWith("Print: Print"));
+                for (int page = 0; page < 2; page++)
+                    using (Bitmap bitmap = new Bitmap(850, 1100))
+                    using (Graphics g = Graphics.FromImage(bitmap))
+                    {
+                        var e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
+                        Call(form, "printDoc_PrintPage", form, e); // as the preview calls it
+                        Assert.Equal(page == 0, e.HasMorePages);
+                        int ink = 0; // the summary's texts, on page 1 below the title
+                        for (int x = 40; x < 640; x += 2)
+                            for (int y = 350; y < 580; y += 2)
+                                ink += bitmap.GetPixel(x, y).R < 128 ? 1 : 0;
+                        Assert.True(ink > 300, "page " + page + ": " + ink);
+                    }
+            }
+        }
+
+        [Fact]
+        public void SummaryAndChartsShowTheMeasurement()
+        {
+            using (IMPServerForm form = Open(file))
+            {
+                List<MeasureValueArray> v = Values(form);
+                double mean = 0;
+                foreach (MeasureValueArray m in v)
+                    mean += m[0] / v.Count;
+                Assert.Equal(mean.ToString("0.0") + "°C", Get<Control[,]>(form, "LabelSensorSummary")[0, 1].Text);
+                Assert.Contains("100 Values * 10 Sensors", Dialogs.AllText(form));
+                Assert.Equal("150.0 rpm / 150.0 rpm", Text(form, "labelShakeFrequenz"));
+                foreach (string name in new[] { "zg1", "zg2", "zg3", "zg4" })
+                {
+                    ZedGraphControl zg = Chart(form, name);
+                    Assert.True(zg.GraphPane.CurveList[0].Points.Count >= 100, name);
+                    Assert.Same(Hwnd(zg.Parent), Hwnd(zg).GetType().GetProperty("Parent").GetValue(Hwnd(zg), null)); // shown in its page
+                }
+            }
+        }
+
+        [Fact]
+        public void SmoothingAndSensorBoxesChangeTheCurves()
+        {
+            using (IMPServerForm form = Open(file))
+            {
+                List<MeasureValueArray> v = Values(form);
+                Get<TrackBar>(form, "trackBarNumberOfItemsToAverage").Value = 2;
+                Call(form, "trackBarNumberOfItemsToAverage_MouseUp", null, Mouse(MouseButtons.Left, 0, 0));
+                int n = int.Parse(Text(form, "textBoxNumberOfItemsToAverage"));
+                double y = 0;
+                for (int i = 0; i < n; i++)
+                    y += v[10 - i][0] / n; // the mean of the last n values
+                Assert.Equal(y, Chart(form).GraphPane.CurveList[0].Points[10].Y, 9);
+
+                CheckBox box = Get<CheckBox[]>(form, "SensorOn1")[0];
+                Call(form, "SensorXcheckBox1_Click", box, EventArgs.Empty);
+                Assert.False(box.Checked);
+                Assert.Equal(0, Chart(form).GraphPane.CurveList[0].Points.Count);
+                Call(form, "SensorXcheckBox1_Click", box, EventArgs.Empty);
+                Assert.True(box.Checked);
+                Assert.Equal(100, Chart(form).GraphPane.CurveList[0].Points.Count);
+            }
+        }
+
+        [Fact]
+        public void AxisDialogCopyValuesAndZoomReadout()
+        {
+            answer = f =>
+            {
+                if (f is FormAxesOptions)
+                {
+                    Get<CheckBox>(f, "checkBoxMinimumAuto").Checked = Get<CheckBox>(f, "checkBoxMaximumAuto").Checked = false;
+                    Get<TextBox>(f, "textBoxMinimum").Text = "10";
+                    Get<TextBox>(f, "textBoxMaximum").Text = "50";
+                    Get<Button>(f, "not_btnOK").PerformClick();
+                }
+                if (f is FormCopyValuesToClipboard)
+                    Get<Button>(f, "buttonCopy1").PerformClick();
+                return DialogResult.OK;
+            };
+            using (IMPServerForm form = Open(file))
+            {
+                ZedGraphControl zg1 = Chart(form);
+                RectangleF chart = zg1.GraphPane.Chart.Rect;
+                Call(form, "zg1_DoubleClick", zg1, Mouse(MouseButtons.Left, chart.Left - 5, chart.Top + chart.Height / 2));
+                Assert.Equal(10, zg1.GraphPane.YAxis.Scale.Min);
+                Assert.Equal(50, zg1.GraphPane.YAxis.Scale.Max);
+
+                Zoom(form, 200, 500);
+                Click(form, "CopyValuesToClipboard_Click");
+                string copied = Clipboard.GetText();
+                Assert.StartsWith("A01\tH01", copied);
+                Assert.Contains(Environment.NewLine + Values(form)[20][0].ToString("F2") + "\t", copied);
+
+                Click(form, "ShowZoomAreaValues_Click");
+                zg1.AxisChange();
+                chart = zg1.GraphPane.Chart.Rect;
+                Call(form, "zg1_MouseMoveEvent", zg1, Mouse(MouseButtons.None, chart.Left + chart.Width / 4, chart.Top + chart.Height / 2));
+                TextObj readout = (TextObj)zg1.GraphPane.GraphObjList.Find(o => "wiederfind".Equals(o.Tag));
+                Assert.Matches(@"^\( \d+ ; \d+\.\d\d ; \d+\.\d\d \)$", readout.Text);
+                Call(form, "zg1_MouseDownEvent", zg1, Mouse(MouseButtons.Left, 0, 0));
+                Call(form, "zg1_MouseMoveEvent", zg1, Mouse(MouseButtons.Left, chart.Left + chart.Width / 2, chart.Top + chart.Height / 3));
+                Assert.Contains(" ) - ( ", readout.Text);
+                Assert.Contains(" ) = ( ", readout.Text);
+            }
+        }
+
+        // Shows seconds from..to on the chart, as zooming does.
+        private static void Zoom(IMPServerForm form, double from, double to)
+        {
+            double factor = (double)Call(form, "TimeUnitFaktor");
+            Chart(form).GraphPane.XAxis.Scale.Min = from / factor;
+            Chart(form).GraphPane.XAxis.Scale.Max = to / factor;
+        }
+
+        private static MouseEventArgs Mouse(MouseButtons button, double x, double y) => new MouseEventArgs(button, 1, (int)x, (int)y, 0);
+
+        private static DragEventArgs Drag(string name)
+        {
+            return new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { name }), 0, 100, 100, DragDropEffects.Copy, DragDropEffects.None);
+        }
+
+        private static void Patch(string path, string from, string to)
+        {
+            System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding(28591);
+            File.WriteAllBytes(path, latin1.GetBytes(latin1.GetString(File.ReadAllBytes(path)).Replace(from, to)));
+        }
+
+        // Mono's record of a control's window.
+        private static object Hwnd(Control control)
+        {
+            Type hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
+            return hwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { control.Handle });
+        }
+    }
+}
