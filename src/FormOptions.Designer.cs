@@ -102,6 +102,7 @@ namespace IMPServer
             this.radioButtonAutomatic.AutoSize = true;
             this.radioButtonAutomatic.Location = new System.Drawing.Point(10, 20);
             this.radioButtonAutomatic.Name = "radioButtonAutomatic";
+            this.radioButtonAutomatic.Size = new System.Drawing.Size(85, 17);
             this.radioButtonAutomatic.TabIndex = 0;
             this.radioButtonAutomatic.Text = "Automatic";
             // 
@@ -110,6 +111,7 @@ namespace IMPServer
             this.radioButtonSeconds.AutoSize = true;
             this.radioButtonSeconds.Location = new System.Drawing.Point(100, 20);
             this.radioButtonSeconds.Name = "radioButtonSeconds";
+            this.radioButtonSeconds.Size = new System.Drawing.Size(85, 17);
             this.radioButtonSeconds.TabIndex = 1;
             this.radioButtonSeconds.Text = "Seconds";
             // 
@@ -118,6 +120,7 @@ namespace IMPServer
             this.radioButtonMinutes.AutoSize = true;
             this.radioButtonMinutes.Location = new System.Drawing.Point(190, 20);
             this.radioButtonMinutes.Name = "radioButtonMinutes";
+            this.radioButtonMinutes.Size = new System.Drawing.Size(85, 17);
             this.radioButtonMinutes.TabIndex = 2;
             this.radioButtonMinutes.Text = "Minutes";
             // 
@@ -126,6 +129,7 @@ namespace IMPServer
             this.radioButtonHours.AutoSize = true;
             this.radioButtonHours.Location = new System.Drawing.Point(10, 45);
             this.radioButtonHours.Name = "radioButtonHours";
+            this.radioButtonHours.Size = new System.Drawing.Size(85, 17);
             this.radioButtonHours.TabIndex = 3;
             this.radioButtonHours.Text = "Hours";
             // 
@@ -134,6 +138,7 @@ namespace IMPServer
             this.radioButtonRealTime.AutoSize = true;
             this.radioButtonRealTime.Location = new System.Drawing.Point(100, 45);
             this.radioButtonRealTime.Name = "radioButtonRealTime";
+            this.radioButtonRealTime.Size = new System.Drawing.Size(85, 17);
             this.radioButtonRealTime.TabIndex = 4;
             this.radioButtonRealTime.Text = "Real time";
             this.radioButtonAutomatic.Checked = true;
