@@ -21,14 +21,18 @@ namespace IMPServer
         }
 
         /// <summary>
-        /// The form hides the dialog from the download thread; Mono hangs on a hide from a thread
-        /// other than the dialog's own, so the hide is passed to the dialog's thread.
+        /// The form hides the dialog from the download thread, then aborts the dialog's thread.
+        /// Mono hangs on a hide from another thread, and a modal loop cut short by the abort leaves
+        /// the dialog modal, so the next download's ShowDialog throws: the dialog's own thread ends
+        /// its loop, as a hide does on .NET, and the hide waits until it has ended.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
             if (!value && IsHandleCreated && InvokeRequired)
             {
-                Invoke((MethodInvoker)delegate { SetVisibleCore(false); });
+                Invoke((MethodInvoker)delegate { DialogResult = DialogResult.OK; });
+                while (Modal)
+                    System.Threading.Thread.Sleep(10);
                 return;
             }
             base.SetVisibleCore(value);
