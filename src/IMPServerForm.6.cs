@@ -636,8 +636,11 @@ namespace IMPServer
 		{
 			if(Com.IsOpen)
 			{
+				// ClosePort empties the port name, which the reopen below reads.
+				string port = dlgOptions.cmbPortName.Text;
 				Com.ClosePort();
 				DisconnectIMP();
+				dlgOptions.cmbPortName.Text = port;
 				StatusTextBox.Text = "COM Port closed.";
 			}
 			else
