@@ -33,6 +33,9 @@ namespace IMPServer
             IMPMainmenuItem.Enabled = true;
             buttonLoadMeasureData.Enabled = true;
             this.Text = ("Selnovik Measurement Plate - Server: " + CutTo(dlgOptions.cmbPortName.Text, ":"));
+            // DisconnectIMP hides the info group: a reconnect shows it again as the option says.
+            ShowIMPInfoItem.Checked = !dlgOptions.checkBoxNeverShowIMPInfo.Checked;
+            OrganizeControls(Config_Eval_Mode);
 
             GetIMPHeaderMainmenuItem_Click(null, null);
             IsRRCwithMenu = false;

@@ -56,8 +56,9 @@ namespace IMPServer.Tests
                     Harness.Click(form, "COMPortMenuItem_Click");
                     Assert.Equal("Selnovik Measurement Plate - Server: NOT connected", form.Text);
                     Assert.False(form.Com.IsOpen || Harness.Get<ToolStripMenuItem>(form, "IMPMainmenuItem").Enabled);
+                    Assert.False(C(form, "GroupIMP").Visible);
                     Harness.Click(form, "COMPortMenuItem_Click");
-                    Assert.True(form.Com.IsIMPPresent);
+                    Assert.True(form.Com.IsIMPPresent && C(form, "GroupIMP").Visible);
                     Assert.EndsWith(other.Port, form.Text);
                     Assert.Equal(2, Count(other.Log, "RFV"));
                 }, f => { if (f is FormOptions) ((FormOptions)f).cmbPortName.Text = other.Port; return DialogResult.OK; });
