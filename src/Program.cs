@@ -543,7 +543,7 @@ namespace IMPServer
 					// change the combo text. The saved string is what gets used.
 					this.dlgOptions.cmbPortName.Text = strOptionsPort;
 					if (strOptionsPort == "No IMP connected") {
-						this.Text = "Selnovik Measurement Plate - Server: NOT connected";
+						this.DisconnectIMP();
 						return;
 					}
 					// Only the part of the combo text before ":" is passed on as the port.

@@ -13,7 +13,7 @@ result=$(mktemp -d)
 mkdir -p "$result/.config"
 status=0
 HOME=$result LANG=C MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyshim/ptyshim.so xvfb-run -a -s "-screen 0 1280x1024x24" \
-  mono "$runner" tests/IMPServer.Tests/bin/Debug/net48/IMPServer.Tests.dll -noshadow -xml "$result/result.xml" || status=$?
+  mono "$runner" tests/IMPServer.Tests/bin/Debug/net48/IMPServer.Tests.dll -noshadow -noappdomain -xml "$result/result.xml" || status=$?
 python3 - "$result/result.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")

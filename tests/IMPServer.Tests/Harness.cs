@@ -16,7 +16,8 @@ namespace IMPServer.Tests
     /// </summary>
     static class Harness
     {
-        public static readonly string RepoRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+        public static readonly string TestDir = Path.GetDirectoryName(typeof(Harness).Assembly.Location);
+        public static readonly string RepoRoot = Path.GetFullPath(Path.Combine(TestDir, "../../../../.."));
         public const string SettingsKey = @"Software\Selnovik\IMP-Server\1.3.0.0";
 
         /// <summary>Fresh settings, the shipped presets in %APPDATA%, and the given registry values.</summary>
@@ -25,7 +26,7 @@ namespace IMPServer.Tests
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Selnovik", false);
             string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             Directory.CreateDirectory(appData);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UsrMePre.org"), Path.Combine(appData, "UsrMePre.txt"), true);
+            File.Copy(Path.Combine(TestDir, "UsrMePre.org"), Path.Combine(appData, "UsrMePre.txt"), true);
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SettingsKey))
                 for (int i = 0; i < nameValuePairs.Length; i += 2)
                     key.SetValue((string)nameValuePairs[i], nameValuePairs[i + 1]);
