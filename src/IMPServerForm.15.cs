@@ -18,26 +18,13 @@ namespace IMPServer
 
         #region CreateGraph
         /// <summary>
-        /// Temperature / humidity: one curve per channel in Sensorname order, the humidity channel
-        /// (SensorAnzahl) on the Y2 axis, legend on the right beside the SensorOn1 boxes, and the
-        /// hidden zoom-area TextObj tagged "wiederfind".
+        /// Temperature / humidity against the chosen time unit, with the hidden zoom-area TextObj
+        /// tagged "wiederfind".
         /// </summary>
         private void CreateGraph1(ZedGraphControl zgc)
         {
             GraphPane myPane = zgc.GraphPane;
-            myPane.Title.Text = "Temperature / Humidity              ";
-            myPane.XAxis.Title.Text = "Time" + TimeUnitString();
-            myPane.YAxis.Title.Text = "Temperature in " + TUnit.Str;
-            myPane.Y2Axis.Title.Text = "Humidity in %";
-            myPane.Y2Axis.IsVisible = true;
-            myPane.Legend.Position = LegendPos.Right;
-
-            for (int i = 0; i < SensorAnzahl_HT; i++)
-            {
-                myCurve1[i] = myPane.AddCurve(Sensorname[i], new PointPairList(), SensorColors[i], SymbolType.None);
-                myCurve1[i].IsY2Axis = (i == SensorAnzahl);
-                tmpCurve1[i] = new PointPairList();
-            }
+            CreateTemperatureCurves(myPane, "Time" + TimeUnitString(), myCurve1, tmpCurve1);
 
             AreaLabel = new TextObj("", 0.5, 0.5, CoordType.ChartFraction);
             AreaLabel.Tag = "wiederfind";
@@ -121,9 +108,19 @@ namespace IMPServer
         /// </summary>
         private void CreateGraph5(ZedGraphControl zgc)
         {
-            GraphPane myPane = zgc.GraphPane;
+            CreateTemperatureCurves(zgc.GraphPane, "Time in seconds", myCurve2, tmpCurve2);
+            zgc.AxisChange();
+        }
+
+        /// <summary>
+        /// The temperature / humidity pane of zg1 and zg5: one curve per channel in Sensorname order,
+        /// the humidity channel (SensorAnzahl) on the Y2 axis, the legend on the right beside the
+        /// sensor check boxes, and each curve's list of averaged values.
+        /// </summary>
+        private void CreateTemperatureCurves(GraphPane myPane, string xTitle, LineItem[] curves, IPointListEdit[] averaged)
+        {
             myPane.Title.Text = "Temperature / Humidity              ";
-            myPane.XAxis.Title.Text = "Time in seconds";
+            myPane.XAxis.Title.Text = xTitle;
             myPane.YAxis.Title.Text = "Temperature in " + TUnit.Str;
             myPane.Y2Axis.Title.Text = "Humidity in %";
             myPane.Y2Axis.IsVisible = true;
@@ -131,12 +128,10 @@ namespace IMPServer
 
             for (int i = 0; i < SensorAnzahl_HT; i++)
             {
-                myCurve2[i] = myPane.AddCurve(Sensorname[i], new PointPairList(), SensorColors[i], SymbolType.None);
-                myCurve2[i].IsY2Axis = (i == SensorAnzahl);
-                tmpCurve2[i] = new PointPairList();
+                curves[i] = myPane.AddCurve(Sensorname[i], new PointPairList(), SensorColors[i], SymbolType.None);
+                curves[i].IsY2Axis = (i == SensorAnzahl);
+                averaged[i] = new PointPairList();
             }
-
-            zgc.AxisChange();
         }
 
         /// <summary>
