@@ -607,6 +607,11 @@ namespace IMPServer {
             if (disposing && components != null) {
                 components.Dispose();
             }
+            // The dialogs the form owns go with it, as .NET's Form does itself; Mono's leaves them
+            // to the finalizer, which at exit reaches back into the disposed form and fails.
+            if (disposing) {
+                foreach (Form owned in OwnedForms) owned.Dispose();
+            }
             base.Dispose(disposing);
         }
 		#endregion

@@ -14,9 +14,14 @@ mkdir -p "$result/.config"
 status=0
 HOME=$result LANG=C MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyshim/ptyshim.so xvfb-run -a -s "-screen 0 1280x1024x24" \
   mono "$runner" tests/IMPServer.Tests/bin/Debug/net48/IMPServer.Tests.dll -noshadow -noappdomain -xml "$result/result.xml" || status=$?
-python3 - "$result/result.xml" <<'PY'
-import sys, xml.etree.ElementTree as ET
+# The verdict is the results file's: Mono may still fail in a finalizer at exit, after every result is in.
+python3 - "$result/result.xml" "$status" <<'PY'
+import os, sys, xml.etree.ElementTree as ET
+if not os.path.exists(sys.argv[1]):
+    sys.exit(f"the runner wrote no results (exit {sys.argv[2]})")
 a = ET.parse(sys.argv[1]).getroot().find("assembly")
 print(f"{a.get('passed')} passed, {a.get('failed')} failed, {a.get('skipped')} skipped")
+if sys.argv[2] != "0":
+    print(f"(the runner exited with {sys.argv[2]} after writing the results)")
+sys.exit(1 if int(a.get("failed")) or int(a.get("errors")) or int(a.get("total")) == 0 else 0)
 PY
-exit $status
