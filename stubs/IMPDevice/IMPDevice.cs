@@ -200,7 +200,7 @@ namespace IMPDevice
 					for (int k = 0; k < 5; k++)
 					{
 						double w = 2 * Math.PI * (5 * a + k) / 50.0;
-						int r = 300 + ((5 * a + k) * 13 % 5) - 2;
+						int r = 5;     // counts: an orbit of about 2.3 mm at 150 rpm, inside the program's ±3 mm orbit chart
 						rsd.Append(F4(512 + (int)Math.Round(r * Math.Sin(w)))).Append(F4(512 + (int)Math.Round(r * Math.Cos(w))));
 					}
 					return rsd.ToString();
