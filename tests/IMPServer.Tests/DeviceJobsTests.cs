@@ -17,13 +17,7 @@ namespace IMPServer.Tests
     {
         static void WithDevice(Action<Device, IMPServerForm, Dialogs> test, Func<Form, DialogResult> answer = null)
         {
-            using (Device device = new Device())
-            using (Dialogs dialogs = new Dialogs(answer))
-            {
-                Harness.Reset("COMPort", device.Port, "DateTimeDifferenceOption", 2);
-                using (IMPServerForm form = Harness.Start())
-                    test(device, form, dialogs);
-            }
+            Harness.Connected(test, answer);
         }
 
         static int Count(string log, string request) { return Regex.Matches(log, "> " + Regex.Escape(request)).Count; }

@@ -38,6 +38,21 @@ namespace IMPServer.Tests
                 return key == null ? null : key.GetValue(name);
         }
 
+        /// <summary>
+        /// Runs test with the form started on a saved port that the device stand-in answers; the
+        /// dialogs that open get answer (default Cancel).
+        /// </summary>
+        public static void Connected(Action<Device, IMPServerForm, Dialogs> test, Func<Form, DialogResult> answer = null)
+        {
+            using (Device device = new Device())
+            using (Dialogs dialogs = new Dialogs(answer))
+            {
+                Reset("COMPort", device.Port, "DateTimeDifferenceOption", 2);
+                using (IMPServerForm form = Start())
+                    test(device, form, dialogs);
+            }
+        }
+
         /// <summary>Creates and shows the main form as Program.Main does, and lets Load run.</summary>
         public static IMPServerForm Start(string file = null)
         {

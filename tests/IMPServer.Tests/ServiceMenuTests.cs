@@ -15,16 +15,11 @@ namespace IMPServer.Tests
         static void Run(Action<IMPServerForm, Device, List<string>> body, Func<Form, DialogResult> answer = null)
         {
             List<string> said = new List<string>();
-            using (Device device = new Device())
-            using (new Dialogs(f => { said.Add(Said(f)); return answer == null ? DialogResult.OK : answer(f); }))
+            Harness.Connected((device, form, dialogs) =>
             {
-                Harness.Reset("COMPort", device.Port, "DateTimeDifferenceOption", 2);
-                using (IMPServerForm form = Harness.Start())
-                {
-                    Click(form, "DevModShortItem_Click");
-                    body(form, device, said);
-                }
-            }
+                Click(form, "DevModShortItem_Click");
+                body(form, device, said);
+            }, f => { said.Add(Said(f)); return answer == null ? DialogResult.OK : answer(f); });
         }
 
         static string Said(Form f)

@@ -21,18 +21,13 @@ namespace IMPServer.Tests
         [Fact]
         public void StartWithSavedPortConnectsAndReadsTheImpHeader()
         {
-            using (Device device = new Device())
+            Harness.Connected((device, form, dialogs) =>
             {
-                Harness.Reset("COMPort", device.Port, "DateTimeDifferenceOption", 2);
-                using (new Dialogs())
-                using (IMPServerForm form = Harness.Start())
-                {
-                    Assert.EndsWith(device.Port, form.Text);
-                    Assert.True(form.Com.IsIMPPresent);
-                    Assert.Equal("IMP Firmware V0.70", Harness.Get<TextBox>(form, "textBoxIMPApplicationVersion").Text);
-                    Assert.Contains("> RAE014", device.Log);
-                }
-            }
+                Assert.EndsWith(device.Port, form.Text);
+                Assert.True(form.Com.IsIMPPresent);
+                Assert.Equal("IMP Firmware V0.70", Harness.Get<TextBox>(form, "textBoxIMPApplicationVersion").Text);
+                Assert.Contains("> RAE014", device.Log);
+            });
         }
     }
 }
