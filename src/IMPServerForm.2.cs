@@ -1173,6 +1173,8 @@ namespace IMPServer
 			this.StatusTextBox.Name = "StatusTextBox";
 			this.StatusTextBox.ReadOnly = true;
 			this.StatusTextBox.Size = new Size(400, 21);
+			// Mono sizes a ToolStripTextBox from its text at layout time and ignores its Size.
+			this.StatusTextBox.TextBox.MinimumSize = this.StatusTextBox.Size;
 			// 
 			// label01
 			// 

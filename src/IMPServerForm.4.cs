@@ -25,7 +25,7 @@ namespace IMPServer
             ToolStripMenuItem item = sender as ToolStripMenuItem;
             if (item != null)
             {
-                OpenFile(item.Text.Substring(4));
+                OpenFile(item.Text.Substring(5));
             }
         }
 

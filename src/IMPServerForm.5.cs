@@ -510,7 +510,9 @@ namespace IMPServer
                 outputStream.Write("#; hh:mm:ss; ");
                 for (j = 0; j < upperLimit; j++)
                 {
-                    if (dlgOptions.checkBoxTempUnitFahrenheit.Checked)
+                    if (j == SensorAnzahl)
+                        outputStream.Write("%;");
+                    else if (dlgOptions.checkBoxTempUnitFahrenheit.Checked)
                         outputStream.Write("°F;");
                     else
                         outputStream.Write("°C;");

@@ -405,19 +405,19 @@ namespace IMPServer
 
             } //Ende Varianzsummierung
 
+            string DeviationUnit = TUnit.Value == TUnit.Fahrenheit ? TUnit.Str : "K";
             for (j = 0; j < SensorAnzahl; j++)
             {
-                // Population standard deviation (divided by n, not n - 1) shown in K. In
-                // Fahrenheit mode the values are in °F but the label still says K.
+                // Population standard deviation (divided by n, not n - 1), in K or in °F.
                 Varianz[j] = Math.Pow(Varianz[j] / logvalues, .5);
-                LabelSensorSummary[j, 2].Text = " " + '±'.ToString() + Varianz[j].ToString("0.00K");
+                LabelSensorSummary[j, 2].Text = " " + '±'.ToString() + Varianz[j].ToString("0.00") + DeviationUnit;
             }
             Varianz[j] = Math.Pow(Varianz[j] / logvalues, .5);
             LabelHumidityMeanvalue.Text = LabelHumidityMeanvalue.Text + " " + '±'.ToString() + Varianz[j].ToString("0.0") + "%";
 
             // The / 10.0 matches the ten sensor assumption in the mean above.
             Varianz.time = Math.Pow(Varianz.time / logvalues / 10.0, .5);
-            LabelTempVarianz.Text = "Standard deviation (homogeneity): " + '±' + Varianz.time.ToString("0.00K");
+            LabelTempVarianz.Text = "Standard deviation (homogeneity): " + '±' + Varianz.time.ToString("0.00") + DeviationUnit;
 
 
             // StartDatum und Endedatum im Datumsformat

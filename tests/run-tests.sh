@@ -12,7 +12,7 @@ runner=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")x
 result=$(mktemp -d)
 mkdir -p "$result/.config"
 status=0
-HOME=$result LANG=C MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyshim/ptyshim.so xvfb-run -a -s "-screen 0 1280x1024x24" \
+HOME=$result LANG=C.UTF-8 MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyshim/ptyshim.so xvfb-run -a -s "-screen 0 1280x1024x24" \
   mono "$runner" tests/IMPServer.Tests/bin/Debug/net48/IMPServer.Tests.dll -noshadow -noappdomain -xml "$result/result.xml" || status=$?
 # The verdict is the results file's: Mono may still fail in a finalizer at exit, after every result is in.
 python3 - "$result/result.xml" "$status" <<'PY'

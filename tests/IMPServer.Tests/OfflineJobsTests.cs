@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
@@ -109,10 +110,11 @@ namespace IMPServer.Tests
                 Assert.Equal(100, Values(form).Count);
                 Assert.Equal(Path.GetDirectoryName(file), Setting("PathIMP"));
                 Values(form).Clear();
-                ToolStripItem recent = Get<ToolStripMenuItem>(form, "RecentFilesMenuItem").DropDownItems[0];
-                Assert.Equal("1   " + file, recent.Text);
-                recent.PerformClick();
+                ToolStripMenuItem recent = Get<ToolStripMenuItem>(form, "RecentFilesMenuItem");
+                recent.ShowDropDown(); // opening the menu builds its entries
+                recent.DropDownItems[0].PerformClick();
                 Assert.Equal(100, Values(form).Count);
+                Assert.DoesNotContain(dialogs.Seen, s => s.Contains("could not"));
 
                 Values(form).Clear();
                 DragEventArgs drag = Drag(file), other = Drag("a.csv");
@@ -128,7 +130,7 @@ namespace IMPServer.Tests
         }
 
         [Fact]
-        public void CsvRowsInCelsiusAndFahrenheitKeepHumidityInPercent()
+        public void CsvRowsAndSummaryInCelsiusAndFahrenheitKeepHumidityInPercent()
         {
             answer = Accept;
             foreach (bool fahrenheit in new[] { false, true })
@@ -140,11 +142,14 @@ namespace IMPServer.Tests
                     Get<SaveFileDialog>(form, "dlgSaveFile").FileName = csv;
                     Click(form, "ExportFileMenuItem_Click");
                     string[] lines = File.ReadAllLines(csv);
-                    Assert.Contains(lines, l => l.StartsWith("#; hh:mm:ss; ") && l.EndsWith(fahrenheit ? "F;" : "C;"));
+                    Assert.Contains("#; hh:mm:ss; " + string.Concat(Enumerable.Repeat(fahrenheit ? "°F;" : "°C;", 10)) + "%;", lines);
                     string[] row = Array.Find(lines, l => l.StartsWith("0001;")).Split(';');
                     MeasureValueArray first = Values(form)[0];
                     Assert.Equal((fahrenheit ? first[0] * 9 / 5 + 32 : first[0]).ToString("00.00"), row[2].Trim());
                     Assert.Equal(first[10].ToString("00.00"), row[12].Trim()); // humidity
+                    // The summary's standard deviations: K in °C, °F in °F.
+                    Assert.EndsWith(fahrenheit ? "°F" : "K", Get<Control[,]>(form, "LabelSensorSummary")[0, 2].Text);
+                    Assert.EndsWith(fahrenheit ? "°F" : "K", Text(form, "LabelTempVarianz"));
                 }
             }
         }
@@ -181,7 +186,7 @@ namespace IMPServer.Tests
                 double kept = v[21][0];
                 MeasureData md = Get<MeasureData>(form, "MD");
                 string start = DateTime.Parse(md.MeasureDate + "T" + md.MeasureTime).AddSeconds(210).ToString("HH:mm");
-                Zoom(form, 200, 500);
+                Zoom(form, 205, 505);
                 Click(form, "CropMeasureData_Click");
                 Assert.Equal(30, v.Count);
                 Assert.Equal(kept, v[0][0]);
@@ -286,7 +291,7 @@ namespace IMPServer.Tests
                 Assert.Equal(10, zg1.GraphPane.YAxis.Scale.Min);
                 Assert.Equal(50, zg1.GraphPane.YAxis.Scale.Max);
 
-                Zoom(form, 200, 500);
+                Zoom(form, 205, 505);
                 Click(form, "CopyValuesToClipboard_Click");
                 string copied = Clipboard.GetText();
                 Assert.StartsWith("A01\tH01", copied);
@@ -305,12 +310,19 @@ namespace IMPServer.Tests
             }
         }
 
-        // Shows seconds from..to on the chart, as zooming does.
+        // Drags the mouse over zg1 from second `from` to second `to`, as the user zooms.
         private static void Zoom(IMPServerForm form, double from, double to)
         {
             double factor = (double)Call(form, "TimeUnitFaktor");
-            Chart(form).GraphPane.XAxis.Scale.Min = from / factor;
-            Chart(form).GraphPane.XAxis.Scale.Max = to / factor;
+            ZedGraphControl zg1 = Chart(form);
+            RectangleF chart = zg1.GraphPane.Chart.Rect;
+            PointF start = zg1.GraphPane.GeneralTransform(from / factor, 0, CoordType.AxisXYScale);
+            PointF end = zg1.GraphPane.GeneralTransform(to / factor, 0, CoordType.AxisXYScale);
+            Call(zg1, "OnMouseDown", Mouse(MouseButtons.Left, start.X, chart.Top + 1));
+            Call(zg1, "OnMouseMove", Mouse(MouseButtons.Left, end.X, chart.Bottom - 1));
+            Call(zg1, "OnMouseUp", Mouse(MouseButtons.Left, end.X, chart.Bottom - 1));
+            Assert.InRange(zg1.GraphPane.XAxis.Scale.Min * factor, from - 3, from + 3);
+            Assert.InRange(zg1.GraphPane.XAxis.Scale.Max * factor, to - 3, to + 3);
         }
 
         private static MouseEventArgs Mouse(MouseButtons button, double x, double y) => new MouseEventArgs(button, 1, (int)x, (int)y, 0);

@@ -161,7 +161,7 @@ namespace IMPServer.Tests
         }
 
         [Fact]
-        public void RecentFilesKeepNineNewestFirstOpenAndRemove()
+        public void RecentFilesKeepNineNewestFirstAndRemove()
         {
             Harness.Reset();
             string dir = Harness.TempDir();
@@ -178,14 +178,8 @@ namespace IMPServer.Tests
                 Assert.Equal(new[] { "f5", "f9", "f8", "f7", "f6", "f4", "f3", "f2", "f1" }, files);
                 Harness.Call(form, "SaveRecentFiles", file);
                 ToolStripMenuItem recent = Harness.Get<ToolStripMenuItem>(form, "RecentFilesMenuItem");
-                Harness.Call(form, "LoadRecentFiles");
-                ToolStripItem first = recent.DropDownItems[0];
-                using (new Dialogs(f => DialogResult.OK))
-                    first.PerformClick();
-                Harness.Pump(100);
-                Assert.Equal("Selnovik Measurement Plate - Server: " + file, form.Text);
-                // Right click: Yes removes this entry, OK removes all.
-                Harness.Call(form, "LoadRecentFiles");
+                // Right click on an entry of the opened menu: Yes removes this entry, OK removes all.
+                recent.ShowDropDown();
                 using (new Dialogs(f => DialogResult.Yes))
                     Harness.Call(form, "RemoveRecentFileX_Click", recent.DropDownItems[1], new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
                 Assert.Equal(new[] { file, "f9", "f8", "f7", "f6", "f4", "f3", "f2", "" }, (string[])Harness.Call(form, "LoadRecentFiles"));
@@ -211,6 +205,7 @@ namespace IMPServer.Tests
                 Harness.Click(form, "EvaluateIMPMenuItem_Click");
                 Assert.True(Harness.Get<GroupBox>(form, "groupBoxEvaluate").Visible);
                 Assert.False(Harness.Get<GroupBox>(form, "groupBoxRealtimeView").Visible);
+                Assert.Equal(400, form.StatusTextBox.Width); // wide enough to be read, with or without text
                 form.StatusTextBox.Text = "old";
                 Harness.Click(form, "ClearStatusMainmenuItem_Click");
                 Assert.Equal("", form.StatusTextBox.Text);
