@@ -556,6 +556,10 @@ namespace IMPServer
         private void PrintPreviewMenuItem_Click(object sender, EventArgs e)
         {
             printPrevDlg.Document = printDoc;
+            // Mono's preview control leaves its own controller on the document and does not replace
+            // one of the same kind, so each job sets the plain one: a print after a preview reaches the
+            // printer, and a preview after a print gets its pages.
+            printDoc.PrintController = new System.Drawing.Printing.StandardPrintController();
             if (printPrevDlg.ShowDialog() == DialogResult.OK)
                 printDoc.Print();
         }
@@ -563,6 +567,7 @@ namespace IMPServer
         private void PrintFileMenuItem_Click(object sender, EventArgs e)
         {
             printDlg.Document = printDoc;
+            printDoc.PrintController = new System.Drawing.Printing.StandardPrintController();
             if (printDlg.ShowDialog() == DialogResult.OK)
                 printDoc.Print();
         }

@@ -47,6 +47,10 @@ namespace IMPServer
 			// the one captured on page 1.
 			Config_Eval_Mode = 0;
 			OrganizeControls(Config_Eval_Mode);
+			// Mono's PostScript page lays the 1/100-inch units out as points, 1.39 times too large; its preview is
+			// right. PageScale is ignored there and every page gets the same Graphics, so the scale is set, not added.
+			if (Type.GetType("Mono.Runtime") != null && !printDoc.PrintController.IsPreview)
+				e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
 
 			Rectangle sourceRectangle;
             Bitmap GraphicBitmap;
@@ -127,7 +131,12 @@ namespace IMPServer
 
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
 
+				    // Mono reports the controls of an unselected tab page as not Visible, so the summary's tab is
+				    // selected for the capture and the user's tab comes back after it.
+				    TabPage selectedTab = tabControl1.SelectedTab;
+				    tabControl1.SelectedTab = tabPage1;
 				    DrawToBitmapWithChildren(tabPage1, GraphicBitmap, sourceRectangle);
+				    tabControl1.SelectedTab = selectedTab;
 				    e.Graphics.DrawImage(GraphicBitmap, new Point(25, 300));
 
 				    tabPage1.BackColor = tabPage1BackColor;

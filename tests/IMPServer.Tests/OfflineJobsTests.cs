@@ -199,19 +199,23 @@ namespace IMPServer.Tests
         [Fact]
         public void PrintPreviewRendersTheProtocolAndTheChartPages()
         {
-            answer = f => DialogResult.Cancel;
+            answer = f => { Application.DoEvents(); return DialogResult.Cancel; }; // the preview makes its pages when painted
             using (IMPServerForm form = Open(file))
             {
                 Click(form, "PrintPreviewMenuItem_Click");
                 Click(form, "PrintFileMenuItem_Click");
                 Assert.Contains(dialogs.Seen, s => s.Contains("Page 1") && s.Contains("Close"));
                 Assert.Contains(dialogs.Seen, s => s.StartsWith("Print: Print"));
+                Assert.False(Get<PrintDocument>(form, "printDoc").PrintController.IsPreview); // Print Protocol after the preview goes to the printer
+                TabControl tabs = Get<TabControl>(form, "tabControl1");
+                tabs.SelectedIndex = 1; // printed from the Temperature / Humidity details tab
                 for (int page = 0; page < 2; page++)
                     using (Bitmap bitmap = new Bitmap(850, 1100))
                     using (Graphics g = Graphics.FromImage(bitmap))
                     {
+                        g.Clear(Color.White); // paper, not the transparent black a new bitmap starts as
                         var e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
-                        Call(form, "printDoc_PrintPage", form, e); // as the preview calls it
+                        Call(form, "printDoc_PrintPage", form, e); // as Print Protocol calls it
                         Assert.Equal(page == 0, e.HasMorePages);
                         int ink = 0; // the summary's texts, on page 1 below the title
                         for (int x = 40; x < 640; x += 2)
@@ -219,6 +223,7 @@ namespace IMPServer.Tests
                                 ink += bitmap.GetPixel(x, y).R < 128 ? 1 : 0;
                         Assert.True(ink > 300, "page " + page + ": " + ink);
                     }
+                Assert.Equal(1, tabs.SelectedIndex);
             }
         }
 
