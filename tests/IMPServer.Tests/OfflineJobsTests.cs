@@ -199,10 +199,13 @@ namespace IMPServer.Tests
         [Fact]
         public void PrintPreviewRendersTheProtocolAndTheChartPages()
         {
-            answer = f => { Application.DoEvents(); return DialogResult.Cancel; }; // the preview makes its pages when painted
+            answer = f => DialogResult.Cancel;
             using (IMPServerForm form = Open(file))
             {
                 Click(form, "PrintPreviewMenuItem_Click");
+                // What Mono's preview leaves on the document once it has painted its pages (painting
+                // needs a printer; without one it opens one error box after another).
+                Get<PrintDocument>(form, "printDoc").PrintController = new PrintControllerWithStatusDialog(new PreviewPrintController());
                 Click(form, "PrintFileMenuItem_Click");
                 Assert.Contains(dialogs.Seen, s => s.Contains("Page 1") && s.Contains("Close"));
                 Assert.Contains(dialogs.Seen, s => s.StartsWith("Print: Print"));
