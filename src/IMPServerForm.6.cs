@@ -22,6 +22,12 @@ namespace IMPServer
 			return bitmap;
 		}
 
+		// Windows draws a bitmap at its resolution, this size in 1/100 inch; libgdiplus ignores the resolution.
+		static void DrawImageAtResolution(Graphics graphics, Bitmap bitmap, Point point)
+		{
+			graphics.DrawImage(bitmap, point.X, point.Y, bitmap.Width * 100f / bitmap.HorizontalResolution, bitmap.Height * 100f / bitmap.VerticalResolution);
+		}
+
 		// Mono's DrawToBitmap paints the control alone, without its child controls; they are drawn in after it.
 		static void DrawToBitmapWithChildren(Control control, Bitmap bitmap, Rectangle bounds)
 		{
@@ -43,14 +49,14 @@ namespace IMPServer
 		/// <summary>Das Messprotokoll wird gedruckt.</summary>
 		private void printDoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
+			// Mono disables this form while a modal dialog such as the preview is open, and the IMP menu then
+			// reads as disabled, which would hide the IMP panel below; so the form is enabled while a page is made.
+			bool formEnabled = Enabled;
+			Enabled = true;
 			// Switching to evaluate mode first makes the evaluate group the visible one, so it is
 			// the one captured on page 1.
 			Config_Eval_Mode = 0;
 			OrganizeControls(Config_Eval_Mode);
-			// Mono's PostScript page lays the 1/100-inch units out as points, 1.39 times too large; its preview is
-			// right. PageScale is ignored there and every page gets the same Graphics, so the scale is set, not added.
-			if (Type.GetType("Mono.Runtime") != null && !printDoc.PrintController.IsPreview)
-				e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
 
 			Rectangle sourceRectangle;
             Bitmap GraphicBitmap;
@@ -68,7 +74,12 @@ namespace IMPServer
             switch (PrintPageCounter) 
 		    {
 			    case 1:
+				    // Mono's PostScript page lays text out 1.39 times too large; its preview is right. PageScale is
+				    // ignored there, so the title alone is scaled.
+				    if (Type.GetType("Mono.Runtime") != null && !printDoc.PrintController.IsPreview)
+					    e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
 				    e.Graphics.DrawString("Measurement protocol", new Font("Arial", 30, FontStyle.Bold), Brushes.Black, 170, 80);
+				    e.Graphics.ResetTransform();
 
 				    // Background colours are saved, set to white for the snapshot, and restored
 				    // after it. Any control added to this list needs a matching restore below.
@@ -99,7 +110,7 @@ namespace IMPServer
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
 
 				    DrawToBitmapWithChildren(GroupIMP, GraphicBitmap, sourceRectangle);
-				    e.Graphics.DrawImage(GraphicBitmap, new Point(40, 170));
+				    DrawImageAtResolution(e.Graphics, GraphicBitmap, new Point(40, 170));
 
 				    GroupIMP.BackColor = IMPGroupBackColor;
 				    textBoxIMPSerialNumber.BackColor = textBoxIMPSerialNumberColor;			    
@@ -110,6 +121,10 @@ namespace IMPServer
 				    textBoxIMPTime.BackColor = textBoxIMPTimeColor;
 
 				    
+				    // A control on a tab page that is not shown reads as not Visible, so the summary's tab is selected
+				    // while it is captured, and the user's tab comes back after it.
+				    TabPage selectedTab = tabControl1.SelectedTab;
+				    tabControl1.SelectedTab = tabPage1;
 				    // Remember whether the load button and progress bar were visible, so they are
 				    // shown again afterwards only if they were visible before.
 				    tmpBool = buttonLoadMeasureData.Visible;
@@ -131,13 +146,8 @@ namespace IMPServer
 
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
 
-				    // Mono reports the controls of an unselected tab page as not Visible, so the summary's tab is
-				    // selected for the capture and the user's tab comes back after it.
-				    TabPage selectedTab = tabControl1.SelectedTab;
-				    tabControl1.SelectedTab = tabPage1;
 				    DrawToBitmapWithChildren(tabPage1, GraphicBitmap, sourceRectangle);
-				    tabControl1.SelectedTab = selectedTab;
-				    e.Graphics.DrawImage(GraphicBitmap, new Point(25, 300));
+				    DrawImageAtResolution(e.Graphics, GraphicBitmap, new Point(25, 300));
 
 				    tabPage1.BackColor = tabPage1BackColor;
 				    textBoxNotes2.BackColor = textBoxNotes2Color;
@@ -146,6 +156,7 @@ namespace IMPServer
 
 				    if(tmpBool) buttonLoadMeasureData.Show();
 				    if(tmpBool2) progressBarLoadMeasureData.Show();
+				    tabControl1.SelectedTab = selectedTab;
 
 				    // A second page with the charts is requested only when the options dialog asks
 				    // for a protocol with details. Otherwise the job ends after page 1.
@@ -166,7 +177,7 @@ namespace IMPServer
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 
 				    zg1.DrawToBitmap(GraphicBitmap, sourceRectangle);
-				    e.Graphics.DrawImage(GraphicBitmap, new Point(30, 200));
+				    DrawImageAtResolution(e.Graphics, GraphicBitmap, new Point(30, 200));
 
                     GraphicBitmap = NewBitmap(zg2.Width, zg2.Height);
 
@@ -175,25 +186,26 @@ namespace IMPServer
 				    zg2.DrawToBitmap(GraphicBitmap, sourceRectangle);
 				    // zg2 to zg4 fill the lower half of the page. zg3 and zg4 share the right
 				    // column at x = 389, one above the other.
-				    e.Graphics.DrawImage(GraphicBitmap, new Point(30, 700));
+				    DrawImageAtResolution(e.Graphics, GraphicBitmap, new Point(30, 700));
 
                     GraphicBitmap = NewBitmap(zg3.Width, zg3.Height);
 
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 
 				    zg3.DrawToBitmap(GraphicBitmap, sourceRectangle);
-				    e.Graphics.DrawImage(GraphicBitmap, new Point(389, 700));
+				    DrawImageAtResolution(e.Graphics, GraphicBitmap, new Point(389, 700));
 
                     GraphicBitmap = NewBitmap(zg4.Width, zg4.Height);
 
             		GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 120.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 120.0 / 96.0));
 
 				    zg4.DrawToBitmap(GraphicBitmap, sourceRectangle);
-				    e.Graphics.DrawImage(GraphicBitmap, new Point(389, 883));
+				    DrawImageAtResolution(e.Graphics, GraphicBitmap, new Point(389, 883));
 
 				    break;
 		    }
 
+			Enabled = formEnabled;
 			return;
 		}
 		#endregion 

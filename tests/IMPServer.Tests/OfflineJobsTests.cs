@@ -200,8 +200,10 @@ namespace IMPServer.Tests
         public void PrintPreviewRendersTheProtocolAndTheChartPages()
         {
             answer = f => DialogResult.Cancel;
-            using (IMPServerForm form = Open(file))
+            Connected((device, form, connectedDialogs) => // the IMP info panel is shown only while connected
             {
+                Call(form, "OpenFile", file);
+                Pump(100);
                 Click(form, "PrintPreviewMenuItem_Click");
                 // What Mono's preview leaves on the document once it has painted its pages (painting
                 // needs a printer; without one it opens one error box after another).
@@ -212,6 +214,7 @@ namespace IMPServer.Tests
                 Assert.False(Get<PrintDocument>(form, "printDoc").PrintController.IsPreview); // Print Protocol after the preview goes to the printer
                 TabControl tabs = Get<TabControl>(form, "tabControl1");
                 tabs.SelectedIndex = 1; // printed from the Temperature / Humidity details tab
+                form.Enabled = false; // as Mono leaves the form while its preview makes the pages
                 for (int page = 0; page < 2; page++)
                     using (Bitmap bitmap = new Bitmap(850, 1100))
                     using (Graphics g = Graphics.FromImage(bitmap))
@@ -220,14 +223,21 @@ namespace IMPServer.Tests
                         var e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
                         Call(form, "printDoc_PrintPage", form, e); // as Print Protocol calls it
                         Assert.Equal(page == 0, e.HasMorePages);
-                        int ink = 0; // the summary's texts, on page 1 below the title
+                        int ink = 0, right = 0; // the summary's texts, on page 1 below the title; and ink right of the margin
                         for (int x = 40; x < 640; x += 2)
                             for (int y = 350; y < 580; y += 2)
                                 ink += bitmap.GetPixel(x, y).R < 128 ? 1 : 0;
+                        for (int x = 800; x < 850; x++)
+                            for (int y = 0; y < 1100; y += 2)
+                                right += bitmap.GetPixel(x, y).R < 128 ? 1 : 0;
                         Assert.True(ink > 300, "page " + page + ": " + ink);
+                        Assert.Equal(0, right); // the images are drawn at their resolution
                     }
+                Assert.True(Get<ToolStripMenuItem>(form, "ShowIMPInfoItem").Checked);
                 Assert.Equal(1, tabs.SelectedIndex);
-            }
+                tabs.SelectedIndex = 0;
+                Assert.True(Get<Button>(form, "buttonLoadMeasureData").Visible);
+            });
         }
 
         [Fact]
