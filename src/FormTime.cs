@@ -701,32 +701,32 @@ namespace IMPServer
             }
             // The checks below run in rising order and each match overwrites the text, so the
             // largest matching unit wins. For example, 150 minutes gives TotalHours 2.5, so the
-            // text reads "more than 2 hours". The thresholds use absTimeDiff, but the printed
-            // counts come from the signed TimeDiff.
+            // text reads "more than 2 hours". The printed counts come from absTimeDiff too, so a
+            // device clock that is behind reads the same as one that is ahead.
             labelTimeDiffIMP.Text = "There is an actual time difference of less than 1 minute";
             if (absTimeDiff.TotalMinutes > 1)
             {
-                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} minute", (int)TimeDiff.TotalMinutes);
+                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} minute", (int)absTimeDiff.TotalMinutes);
             }
             if (absTimeDiff.TotalMinutes > 2)
             {
-                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} minutes", (int)TimeDiff.TotalMinutes);
+                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} minutes", (int)absTimeDiff.TotalMinutes);
             }
             if (absTimeDiff.TotalHours > 1)
             {
-                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} hour", (int)TimeDiff.TotalHours);
+                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} hour", (int)absTimeDiff.TotalHours);
             }
             if (absTimeDiff.TotalHours > 2)
             {
-                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} hours", (int)TimeDiff.TotalHours);
+                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} hours", (int)absTimeDiff.TotalHours);
             }
             if (absTimeDiff.TotalDays > 1)
             {
-                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} day", (int)TimeDiff.TotalDays);
+                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} day", (int)absTimeDiff.TotalDays);
             }
             if (absTimeDiff.TotalDays > 2)
             {
-                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} days", (int)TimeDiff.TotalDays);
+                labelTimeDiffIMP.Text = string.Format("There is an actual time difference of more than {0:F0} days", (int)absTimeDiff.TotalDays);
             }
             if (absTimeDiff.TotalDays > 31)
             {

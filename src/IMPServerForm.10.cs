@@ -264,6 +264,7 @@ namespace IMPServer
 							if (!GetMeasurementData())
 							{
 								ErrorHdl1();
+								break;
 							}
 							if (DataListEnd >= MaxData)
 							{
@@ -361,6 +362,7 @@ namespace IMPServer
 					if (Com.MessageReceiveOK != GetMeasurementHeader())
 					{
 						ErrorHdl1();
+						return;
 					}
 					timerEvaluate1State.Enabled = true;
 					EvaluateState++;
@@ -399,6 +401,7 @@ namespace IMPServer
 					if (!GetMeasurementData())
 					{
 						ErrorHdl1();
+						return;
 					}
 					
 					// State 3 stays active for each block until DataListEnd reaches MaxData. Only
@@ -439,6 +442,7 @@ namespace IMPServer
 					if (!GetShakerData())
 					{
 						ErrorHdl1();
+						return;
 					}
 
 					timerEvaluate1State.Enabled = true;
@@ -514,14 +518,15 @@ namespace IMPServer
 			uint i;
 
 			// First pass: bit-reversal reordering. The indices i and j count from 1 to match the
-			// recurrence. Each swap exchanges a real value and the imaginary value next to it.
+			// recurrence, so the pair at i holds its real value at i - 1 and its imaginary value at
+			// i, as in the butterflies below. Each swap exchanges two such pairs.
 			j = 1;
 			for (i = 1; i < n; i += 2)
 			{
 				if (j > i)
 				{
+					SWAP(ref data[j - 1], ref data[i - 1]);
 					SWAP(ref data[j], ref data[i]);
-					SWAP(ref data[j + 1], ref data[i + 1]);
 				}
 				m = n >> 1;
 				while (m >= 2 && j > m)
@@ -649,7 +654,9 @@ namespace IMPServer
 		{
 			try
 			{
-				Presettings Pre = new Presettings();
+				// Starts from the given preset, so the fields that no box shows (name, evaluation
+				// number) keep their values.
+				Presettings Pre = new Presettings(newPresettings);
 
 				Pre.startType = StartType;
 				Pre.startDelay = Convert.ToInt32(textBoxStartDelay.Text);
@@ -700,7 +707,7 @@ namespace IMPServer
 			{
 				return;
 			}
-			Presettings newPresettings = new Presettings();
+			Presettings newPresettings = new Presettings(Presets[PresettingsNr]);
 
 			if (ReadSettings(ref newPresettings) == true)
 			{
@@ -782,7 +789,7 @@ namespace IMPServer
 			{
 				// Retry calls this method again, so the user can keep retrying as long as the file
 				// stays locked. On Cancel, einStream stays null.
-				einStream = File.Open(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+				einStream = File.Open(filename, FileMode.Create, FileAccess.ReadWrite);
 			}
 			catch
 			{

@@ -128,15 +128,15 @@ namespace IMPServer
                     // The second derivation is formed from the first-derivation list with the same
                     // scheme.
                     Gradient2MVAList = new List<MeasureValueArray>();
-                    // GradientMVAList always holds at least one entry at this point. This branch
-                    // also reads index 1.
+                    // GradientMVAList always holds at least one entry at this point, and exactly
+                    // one in this branch, so both zero entries take its time.
                     if (GradientMVAList.Count < 2)      // workaround if now enough data are present
                     {
                         Gradient2MVAList.Add(new MeasureValueArray());
                         Gradient2MVAList[0].time = GradientMVAList[0].time;
 
                         Gradient2MVAList.Add(new MeasureValueArray());
-                        Gradient2MVAList[1].time = GradientMVAList[1].time;
+                        Gradient2MVAList[1].time = GradientMVAList[0].time;
                     }
                     else
                     {
@@ -192,7 +192,8 @@ namespace IMPServer
                 case Analysis.Integral:
 
                     this.IntegralMVAList = new List<MeasureValueArray>();
-                    double timefactor = MVAList[1].time;
+                    // A single sample spans no time, so its integral is zero.
+                    double timefactor = MVAList.Count < 2 ? 0 : MVAList[1].time;
                     // The first total is a copy of the first sample, scaled in the loop below. Its
                     // time is restored afterwards.
                     this.IntegralMVAList.Add(new MeasureValueArray(MVAList[0]));
@@ -798,9 +799,9 @@ namespace IMPServer
                 Steigung_Start = Steigung_Start + n2;
             }
 
-            // Zoom in into graph:
-            zg6.GraphPane.XAxis.Scale.Min = a_max;
-            zg6.GraphPane.XAxis.Scale.Max = Steigung_Start;
+            // Zoom in into graph; its points are plotted by time, not by row:
+            zg6.GraphPane.XAxis.Scale.Min = GradientMVAList[a_max].time;
+            zg6.GraphPane.XAxis.Scale.Max = GradientMVAList[Steigung_Start].time;
             zg6.AxisChange();
             zg6.Refresh();
 
@@ -819,8 +820,14 @@ namespace IMPServer
             }
             T_Mean /= 1000;
             textBoxRaldaZaAccuracyActual.Text = T_Mean.ToString("F2");
-            double Target = Convert.ToDouble(this.textBoxRaldaZaAccuracyTarget.Text);
-            double Tolerance = Convert.ToDouble(this.textBoxRaldaZaAccuracyTolerance.Text);
+            double Target = double.NaN, Tolerance = double.NaN;
+            // An empty or non-numeric target or tolerance stays NaN, which rates the accuracy Fail.
+            try
+            {
+                Target = Convert.ToDouble(this.textBoxRaldaZaAccuracyTarget.Text);
+                Tolerance = Convert.ToDouble(this.textBoxRaldaZaAccuracyTolerance.Text);
+            }
+            catch (FormatException) { }
             // Both bounds are exclusive, so a mean exactly at Target ± Tolerance fails.
             if (T_Mean > (Target - Tolerance) && T_Mean < (Target + Tolerance))
             {
@@ -858,7 +865,7 @@ namespace IMPServer
                 }
                 T_Mean += (Max_abs - Min_abs);
             }
-            T_Mean /= 100;
+            T_Mean /= 300;
             textBoxRaldaZaUniformityActual.Text = T_Mean.ToString("F2");
             Target = Convert.ToDouble(this.textBoxRaldaZaUniformityTarget.Text);
             // A spread equal to the target counts as Fail.
@@ -874,8 +881,8 @@ namespace IMPServer
             }
 
             // Zoom in into graph:
-            zg7.GraphPane.XAxis.Scale.Min = DeviationMVAList.Count - 301;
-            zg7.GraphPane.XAxis.Scale.Max = DeviationMVAList.Count - 1 + 1;
+            zg7.GraphPane.XAxis.Scale.Min = DeviationMVAList[DeviationMVAList.Count - 301].time;
+            zg7.GraphPane.XAxis.Scale.Max = DeviationMVAList[DeviationMVAList.Count - 1].time;
             zg7.AxisChange();
             zg7.Refresh();
             #endregion

@@ -66,12 +66,11 @@ namespace IMPServer
                     iEnd = (int)(zg1.GraphPane.XAxis.Scale.Max * TimeUnitFaktor());		// guess MVAList item to end
                 }
 
-                // Turns the seconds offset into a sample index. Adding one full MeasureDELTAt
-                // before dividing rounds the start up, so the first kept sample lies inside the
-                // visible range; e.g. 25 s with DELTAt 10 gives (25+10)/10 = 3. Copying values
-                // from the clipboard uses plain integer division, so both can give different
-                // indices for the same view.
-                iStart = (int)((iStart + 1.0 * Convert.ToDouble(MD.MeasureDELTAt)) / Convert.ToDouble(MD.MeasureDELTAt));	// iStart to point within existing MVAList
+                // Turns the seconds offset into a sample index, rounded up, so the first kept
+                // sample lies inside the visible range; e.g. 25 s with DELTAt 10 gives 3, and 20 s
+                // gives 2. Copying values from the clipboard uses plain integer division, so both
+                // can give different indices for the same view.
+                iStart = (int)Math.Ceiling(iStart / Convert.ToDouble(MD.MeasureDELTAt));	// iStart to point within existing MVAList
                 // The end index is rounded to the nearest sample by adding half a step; e.g. 94 s
                 // with DELTAt 10 gives (94+5)/10 = 9. MeasureDELTAt must be nonzero here, or the
                 // division gives infinity and the int cast gives an undefined value.

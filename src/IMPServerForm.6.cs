@@ -159,10 +159,15 @@ namespace IMPServer
 				    tabControl1.SelectedTab = selectedTab;
 
 				    // A second page with the charts is requested only when the options dialog asks
-				    // for a protocol with details. Otherwise the job ends after page 1.
+				    // for a protocol with details. Otherwise the job ends after page 1, and the
+				    // counter is reset so that the next job starts at page 1 again.
 				    if (dlgOptions.checkBoxPrintProtocolwithDetails.Checked)
 				    {
 					    e.HasMorePages = true;
+				    }
+				    else
+				    {
+					    PrintPageCounter = 0;
 				    }
 				    break;
 				
@@ -302,7 +307,7 @@ namespace IMPServer
 			}
 			Files[0]=Dateiname;
 
-			RegistryKey RKey = Registry.CurrentUser.OpenSubKey(RegString, true);
+			RegistryKey RKey = Registry.CurrentUser.CreateSubKey(RegString);
 			RecentFilesMenuItem.DropDown.Items.Clear();
 			for(i=0; i < 9; i++)
 			{

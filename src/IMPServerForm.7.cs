@@ -820,8 +820,7 @@ namespace IMPServer
 							x = Convert.ToInt32(msgreceived.Substring(4));
 							if( x > 5 )
 								x = 1;
-							else
-								MFSetting = x - 1;
+							MFSetting = x - 1;
 						}
 						catch
 						{

@@ -563,10 +563,11 @@ namespace IMPServer
 			{
 				myMaxHelp = System.Math.Abs(mZgScale2.Min);
 			}
-			mZgScale1.Max = 3;
-			mZgScale1.Min = -3;
-			mZgScale2.Max = 3;
-			mZgScale2.Min = -3;
+			// The orbit is shown on equal axes of at least ±3, widened to the largest limit above.
+			mZgScale1.Max = System.Math.Max(3, myMaxHelp);
+			mZgScale1.Min = -mZgScale1.Max;
+			mZgScale2.Max = mZgScale1.Max;
+			mZgScale2.Min = -mZgScale1.Max;
 
 			//Diagramm2
 			mZgScale2 = this.zg3.GraphPane.XAxis.Scale;

@@ -435,10 +435,18 @@ namespace IMPServer
                 return;
             }
             DateTime NowDateTime = DateTime.Now;
-            // The duration is the sample interval in seconds times the count. Both the conversion
-            // here and the target conversion below throw on non-numeric text, and neither is
-            // caught.
-            TimeSpan mm = TimeSpan.FromSeconds(Convert.ToDouble(textBoxTempMeasureDELTAt.Text) * logvalues);
+            // The duration is the sample interval in seconds times the count. A non-numeric
+            // interval stops the protocol as a bad start time does.
+            TimeSpan mm;
+            try
+            {
+                mm = TimeSpan.FromSeconds(Convert.ToDouble(textBoxTempMeasureDELTAt.Text) * logvalues);
+            }
+            catch (FormatException e)
+            {
+                MessageBox.Show(e.Message, "Measurement Header DELTAt Error");
+                return;
+            }
             DateTime EndeDateTime = StartDateTime + mm;
 
             LabelTempValueNumber.Text = logvalues.ToString() + " Values * " + SensorAnzahl.ToString() + " Sensors";
@@ -476,7 +484,9 @@ namespace IMPServer
             if (mm.TotalHours >= 1.0) TimeSpanString = " " + mm.Hours.ToString() + " Hours" + TimeSpanString;
             if (mm.TotalDays >= 1.0) TimeSpanString = " " + mm.Days.ToString("0") + " Days" + TimeSpanString;
             LabelTempDuration.Text = TimeSpanString;
-            double target = Convert.ToDouble(textBoxMeasureTargettemperature.Text) / 10.0;
+            // The target box is empty until a header is read; the target is not rated.
+            double target = 0;
+            try { target = Convert.ToDouble(textBoxMeasureTargettemperature.Text) / 10.0; } catch (FormatException) { }
             LabelTempTestPassed_Failed.Text = "Test finished";
         }
 

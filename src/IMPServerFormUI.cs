@@ -334,8 +334,9 @@ namespace IMPServer
       //set location
       this.Invoke( (MethodInvoker) delegate(){ 
           // lastDDPoint holds screen coordinates taken from DragOver, so it is converted to client
-          // coordinates before positioning.
-          SetDDLabelLocation(this.PointToClient(new Point(lastDDPoint.X, lastDDPoint.Y)));
+          // coordinates before positioning. A label that DragLeave or DragDrop hid stays hidden.
+          if (DDLabel.Visible)
+            SetDDLabelLocation(this.PointToClient(new Point(lastDDPoint.X, lastDDPoint.Y)));
       });
     }
 

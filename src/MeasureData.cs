@@ -62,6 +62,7 @@ namespace IMPServer
         /// </summary>
         public MeasureData(MeasureData md)
         {
+            this.ACCResolution = md.ACCResolution;
             this.MVAList.Clear();
             for(int i = 0; i < md.MVAList.Count; i++)
             {

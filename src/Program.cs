@@ -15,8 +15,16 @@ namespace IMPServer
 			// as it stands.
 			if (this.CompareVersionStrings(this.ActualIMPFirmwareversion, "0.69", 2) < 0) { return false; }
 			
-			byte DELTAt = System.Convert.ToByte(this.textBoxTempMeasureDELTAt.Text);
-			int tempMeasureMumber = System.Convert.ToInt32(this.textBoxMeasureNumber.Text);
+			byte DELTAt;
+			int tempMeasureMumber;
+			// A box that does not parse writes nothing; the header check that follows reports it.
+			try
+			{
+				DELTAt = System.Convert.ToByte(this.textBoxTempMeasureDELTAt.Text);
+				tempMeasureMumber = System.Convert.ToInt32(this.textBoxMeasureNumber.Text);
+			} catch {
+				return false;
+			}
 			// The count is split into base-100 digits, not bytes: 1234 stores low 34 and high 12.
 			// The high byte wraps for counts above 25599.
 			byte TempMeasureNumberLow = (byte)(tempMeasureMumber%100);
@@ -371,7 +379,13 @@ namespace IMPServer
 		}
 		private void GetTempMeasurementDataItem_Click(object sender, System.EventArgs e)
 		{
-			this.MaxData = System.Convert.ToInt32(this.textBoxMeasureNumber.Text);
+			try
+			{
+				this.MaxData = System.Convert.ToInt32(this.textBoxMeasureNumber.Text);
+			} catch (FormatException) {
+				this.StatusTextBox.Text = "invalid number of measure points";
+				return;
+			}
 			// The evaluate state is set only when idle, so a fetch already running is not
 			// restarted.
 			if (this.EvaluateState == 0) { this.EvaluateState += 3; }

@@ -177,8 +177,14 @@ namespace IMPServer
         //--------------------------------------------------------------------------
         public void Clear()
         {
-            comport.DiscardOutBuffer();
-            comport.DiscardInBuffer();
+            // A port that a failed write has closed has no buffers left to discard.
+            if (comport.IsOpen)
+            {
+                comport.DiscardOutBuffer();
+                comport.DiscardInBuffer();
+            }
+            // A partial frame already read from the port is dropped with the port buffers.
+            ReadBuffer = "";
             // Clear sets the read and in indices equal to the out index, which leaves no reply
             // pending while keeping the slot where the next command goes.
             ActualReadMessageBufferPtr =
@@ -295,7 +301,7 @@ namespace IMPServer
                    
                     myform.Close();
                     MessageBox.Show("IMP is not present", "common receive error");
-                     
+                    return MessageError.NoComPresent;
                 }
                 
                 if (waittime == 0)
@@ -402,12 +408,15 @@ namespace IMPServer
                     StatusTextBox.Text = msgin + "CRC-Error Transfererror";
                     return MessageError.MessageCRCError;
                 }
+                if (msgin.Length < 4)
+                {
+                    StatusTextBox.Text = msgin + "Message too short Transfererror";
+                    return MessageError.MessageTooShort;
+                }
                 // An I2G command is answered by iRg. Otherwise the reply's first three characters,
                 // in upper case, must equal the command's.
                 if (msgout.Substring(0, 3) == "I2G")
                 {
-                    // Substring(0, 3) throws on a reply or command shorter than three characters,
-                    // because the length check comes after it.
                     if (msgin.Substring(0, 3) != "iRg")
                     {
                         StatusTextBox.Text = msgout + '-' + msgin + "wrong Message Transfererror";
@@ -422,11 +431,6 @@ namespace IMPServer
                             '-' + msgin + "wrong Message Transfererror";
                         return MessageError.MessageIsWrong;
                     }
-                }
-                if (msgin.Length < 4)
-                {
-                    StatusTextBox.Text = msgin + "Message too short Transfererror";
-                    return MessageError.MessageTooShort;
                 }
 
                 // All commands sent so far have been answered.

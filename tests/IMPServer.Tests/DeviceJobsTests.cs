@@ -128,7 +128,7 @@ namespace IMPServer.Tests
         {
             Harness.Reset();
             string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "UsrMePre.txt");
-            File.WriteAllText(file, File.ReadAllText(file).Replace("03\tUser 3\t\t0\t10\t5\tTrue\t10", "03\tUser 3\tXY\t1\t20\t7\tFalse\t200"));
+            File.WriteAllText(file, File.ReadAllText(file).Replace("03\tUser 3\t\t0\t10\t5\tTrue\t10", "03\tUser 3\tXY\t1\t20\t7\tFalse\t200").Replace("\t0\t0\t0\t\t\r\n04", "\t0\t0\t6\t\t\r\n04"));
             using (new Dialogs(f => { if (f is FormPresetsName) ((FormPresetsName)f).textBoxName.Text = "Lab A"; return DialogResult.OK; }))
             {
                 using (IMPServerForm form = Harness.Start())
@@ -141,8 +141,10 @@ namespace IMPServer.Tests
                     Assert.False(Harness.Get<CheckBox>(form, "checkBoxTempMeasurement").Checked);
                     Harness.Call(form, "ChangePresetsName", 3);
                     Assert.Equal("Lab A", buttons[2].Text);
+                    buttons[0].Checked = true;
                 }
-                Assert.Contains("03\tLab A\tXY\t1\t20\t7\tFalse\t200", File.ReadAllText(file));
+                // The evaluation number, which no box shows, is kept.
+                Assert.Contains("03\tLab A\tXY\t1\t20\t7\tFalse\t200\t1\tTrue\t0\t0\t6\t", File.ReadAllText(file));
                 using (IMPServerForm form = Harness.Start())
                     Assert.Equal("Lab A", Harness.Get<RadioButton[]>(form, "DeviceButton")[2].Text);
             }
@@ -170,6 +172,10 @@ namespace IMPServer.Tests
                 Harness.Click(form, "buttonConfigureIMP_Click");
                 Assert.Equal(3, Count(device.Log, "SMH"));
                 refuse = false;
+                C(form, "textBoxTempMeasureDELTAt").Text = "Error"; // as a header that could not be read leaves it
+                Harness.Click(form, "buttonConfigureIMP_Click");
+                Assert.Contains(dialogs.Seen, s => s.StartsWith("Formaterror: Error"));
+                Assert.Equal(3, Count(device.Log, "SMH"));
                 Configure(form, false, false, "25");
                 Harness.Click(form, "buttonConfigureIMP_Click");
                 Assert.EndsWith("> AMS0\n< AMS0\n", device.Log.Replace("\r", ""));
@@ -271,6 +277,7 @@ namespace IMPServer.Tests
                 // A wrong CRC, a reply for another command, no reply at all.
                 Assert.Equal(MessageError.MessageCRCError, peer.Send(com, "RIF", "RIF03", 1));
                 Assert.Equal(MessageError.MessageIsWrong, peer.Send(com, "RIF", "RAH01"));
+                Assert.Equal(MessageError.MessageTooShort, peer.Send(com, "RIF", "RI"));
                 Stopwatch watch = Stopwatch.StartNew();
                 Assert.Equal(MessageError.MessageReceiveTimeOut, peer.Send(com, "RBV", null));
                 Assert.InRange(watch.ElapsedMilliseconds, 900, 3000);

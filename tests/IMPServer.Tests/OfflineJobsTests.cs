@@ -173,6 +173,13 @@ namespace IMPServer.Tests
                     Assert.StartsWith(titles[mode], zg1.GraphPane.YAxis.Title.Text);
                     Assert.Equal(expected[mode], zg1.GraphPane.CurveList[0].Points[2].Y, 6);
                 }
+                // A single sample has no change over time and spans no time.
+                v.RemoveRange(1, v.Count - 1);
+                for (int mode = 2; mode < 4; mode++)
+                {
+                    Call(form, "switchCalculationX_Click", Get<PictureBox>(form, "pictureBox" + mode), EventArgs.Empty);
+                    Assert.Equal(0, zg1.GraphPane.CurveList[0].Points[0].Y);
+                }
             }
         }
 
@@ -183,6 +190,10 @@ namespace IMPServer.Tests
             using (IMPServerForm form = Open(file))
             {
                 List<MeasureValueArray> v = Values(form);
+                double first = v[0][0];
+                string measureStart = Text(form, "textBoxMeasureTime").Substring(0, 5);
+                Click(form, "CropMeasureData_Click"); // the whole measurement shown: all of it stays
+                Assert.Equal(new object[] { 100, first, measureStart }, new object[] { v.Count, v[0][0], Text(form, "textBoxMeasureTime") });
                 double kept = v[21][0];
                 MeasureData md = Get<MeasureData>(form, "MD");
                 string start = DateTime.Parse(md.MeasureDate + "T" + md.MeasureTime).AddSeconds(210).ToString("HH:mm");
@@ -215,7 +226,9 @@ namespace IMPServer.Tests
                 TabControl tabs = Get<TabControl>(form, "tabControl1");
                 tabs.SelectedIndex = 1; // printed from the Temperature / Humidity details tab
                 form.Enabled = false; // as Mono leaves the form while its preview makes the pages
-                for (int page = 0; page < 2; page++)
+                for (int page = 0; page < 4; page++) // a job with details, then two jobs without: the protocol page alone
+                {
+                    Get<FormOptions>(form, "dlgOptions").checkBoxPrintProtocolwithDetails.Checked = page < 2;
                     using (Bitmap bitmap = new Bitmap(850, 1100))
                     using (Graphics g = Graphics.FromImage(bitmap))
                     {
@@ -232,7 +245,12 @@ namespace IMPServer.Tests
                                 right += bitmap.GetPixel(x, y).R < 128 ? 1 : 0;
                         Assert.True(ink > 300, "page " + page + ": " + ink);
                         Assert.Equal(0, right); // the images are drawn at their resolution
+                        int title = 0;
+                        for (int x = 130; x < 480; x += 2)
+                            title += bitmap.GetPixel(x, 75).R < 128 ? 1 : 0;
+                        Assert.Equal(page != 1, title > 0);
                     }
+                }
                 Assert.True(Get<ToolStripMenuItem>(form, "ShowIMPInfoItem").Checked);
                 Assert.Equal(1, tabs.SelectedIndex);
                 tabs.SelectedIndex = 0;
@@ -252,6 +270,19 @@ namespace IMPServer.Tests
                 Assert.Equal(mean.ToString("0.0") + "°C", Get<Control[,]>(form, "LabelSensorSummary")[0, 1].Text);
                 Assert.Contains("100 Values * 10 Sensors", Dialogs.AllText(form));
                 Assert.Equal("150.0 rpm / 150.0 rpm", Text(form, "labelShakeFrequenz"));
+                // The frequency spectrum is the Fourier transform of the samples: 1, 2, 3, 4, then zeros.
+                LineItem spectrum = new LineItem("");
+                Call(form, "DoCalculateShake5_FFT", 8u, new List<double> { 1, 0, 2, 0, 3, 0, 4, 0 }, spectrum);
+                for (int k = 0; k < 4; k++)
+                {
+                    double re = 0, im = 0;
+                    for (int n = 0; n < 4; n++)
+                    {
+                        re += (n + 1) * Math.Cos(2 * Math.PI * k * n / 8);
+                        im += (n + 1) * Math.Sin(2 * Math.PI * k * n / 8);
+                    }
+                    Assert.Equal(Math.Sqrt(re * re + im * im) / 4000, spectrum.Points[k].Y, 9);
+                }
                 foreach (string name in new[] { "zg1", "zg2", "zg3", "zg4" })
                 {
                     ZedGraphControl zg = Chart(form, name);

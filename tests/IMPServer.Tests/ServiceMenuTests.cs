@@ -360,11 +360,22 @@ namespace IMPServer.Tests
             Run((form, imp, said) =>
             {
                 Click(form, "GetMeasurementHeaderItem_Click");
+                Text(form, "textBoxMeasureNumber", ""); // as a header that could not be read leaves it
+                Click(form, "GetTempMeasurementDataItem_Click");
+                Assert.Equal("invalid number of measure points", Get<ToolStripTextBox>(form, "StatusTextBox").Text);
                 Text(form, "textBoxMeasureNumber", "45");
                 Click(form, "GetTempMeasurementDataItem_Click");
                 PumpUntil(() => Get<byte>(form, "EvaluateState") == 0, 20);
                 Assert.Equal(45, form.MD.MVAList.Count);
                 Assert.Contains("> RSD00,0100", imp.Log);
+
+                // The IMP is gone: the transfer stops at the first failed step, with its error shown once.
+                imp.Dispose();
+                said.Clear();
+                Click(form, "GetShakeDataMenuItem_Click");
+                Harness.Pump(3000);
+                Assert.Equal(new[] { "common transfer error: IMP is not present", "common receive error: IMP is not present" }, said);
+                Assert.Equal(0, Get<byte>(form, "EvaluateState"));
             });
         }
 
