@@ -147,7 +147,7 @@ namespace IMPServer
                 StatusTextBox.Text = "this COM-Port is used by another device";
                 return false;
                 }
-            // Clear needs an open port, because it discards the port buffers.
+            // Clear discards the port buffers only while the port is open, so it comes after Open.
             Clear();
             // Only the DataReceived event depends on this threshold; SendMessage polls
             // BytesToRead, so Mono, which does not implement it, can leave it out.

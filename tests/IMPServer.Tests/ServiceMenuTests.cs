@@ -369,7 +369,7 @@ namespace IMPServer.Tests
                 Assert.Equal(45, form.MD.MVAList.Count);
                 Assert.Contains("> RSD00,0100", imp.Log);
 
-                // The IMP is gone: the transfer stops at the first failed step, with its error shown once.
+                // The IMP is gone: the transfer stops at the first failed step; the failed write and the step each report it once.
                 imp.Dispose();
                 said.Clear();
                 Click(form, "GetShakeDataMenuItem_Click");
