@@ -8,7 +8,7 @@ namespace IMPServer
     /// Shows the IMP's inclination on the Real-time view's Inclination tab as a spirit level: the
     /// bubble moves away from the centre by the tilt of the X and Y axes against Z, a ring every
     /// 15 degrees. ValueX, ValueY and ValueZ are the live accelerations, all in the same unit
-    /// (IMPServerForm.7.cs sets them in g * 400).
+    /// (IMPServerForm.Replies.cs sets them in g * 400).
     /// </summary>
     public class AccelerationControl : Control
     {

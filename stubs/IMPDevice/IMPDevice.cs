@@ -1,7 +1,7 @@
 // IMPDevice: a stand-in for the IMP data logger device, for running and testing IMP-Server without one.
 // It reads request frames (ASCII text, CRC-8 byte, 0x1A) from one end of a socat pty pair and writes
 // exactly one reply frame per request, computed from the request and its own state (header, comment,
-// EEPROM, clock offset, settings, running measurement). Protocol: as src/SerialPortWithProtocol.cs and IMPServerForm.7.cs use it.
+// EEPROM, clock offset, settings, running measurement). Protocol: as src/SerialPortWithProtocol.cs and IMPServerForm.Replies.cs use it.
 // Status digits: 0 ok (I2G: 4), 1 bad parameter, 2 CRC error, 9 unknown command.
 // Usage: mono IMPDevice.exe PTY-PATH [-v | --log FILE]   (-v logs each request/reply to stderr)
 using System;
