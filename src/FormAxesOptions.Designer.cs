@@ -39,7 +39,7 @@ namespace IMPServer
             this.label5 = new System.Windows.Forms.Label();
             this.textBoxMinimum = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.not_btnOK = new System.Windows.Forms.Button();
+            this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.checkBoxMinimumAuto = new System.Windows.Forms.CheckBox();
             this.checkBoxMaximumAuto = new System.Windows.Forms.CheckBox();
@@ -79,15 +79,15 @@ namespace IMPServer
             this.label6.TabIndex = 4;
             this.label6.Text = "Minimum";
             // 
-            // not_btnOK
+            // btnOK
             // 
-            this.not_btnOK.Location = new System.Drawing.Point(198, 104);
-            this.not_btnOK.Name = "not_btnOK";
-            this.not_btnOK.Size = new System.Drawing.Size(75, 23);
-            this.not_btnOK.TabIndex = 1;
-            this.not_btnOK.Text = "OK";
-            this.not_btnOK.UseVisualStyleBackColor = true;
-            this.not_btnOK.Click += new System.EventHandler(this.not_btnOK_Click);
+            this.btnOK.Location = new System.Drawing.Point(198, 104);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 1;
+            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
@@ -130,14 +130,14 @@ namespace IMPServer
             this.Controls.Add(this.textBoxMaximum);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.label5);
-            this.Controls.Add(this.not_btnOK);
+            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.textBoxMinimum);
             this.Controls.Add(this.label6);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FormAxesOptions";
             this.Text = "Axes Options";
-            this.Load += new System.EventHandler(this.FormAxesParameter_Load);
+            this.Load += new System.EventHandler(this.FormAxesOptions_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -152,7 +152,7 @@ namespace IMPServer
         private Label label5;
         private TextBox textBoxMinimum;
         private Label label6;
-        private Button not_btnOK;
+        private Button btnOK;
         private Button btnCancel;
         public CheckBox checkBoxMinimumAuto;
         public CheckBox checkBoxMaximumAuto;

@@ -15,7 +15,7 @@ namespace IMPServer
 			InitializeComponent();
 			// Enter runs the OK handler, and the OK button sets no DialogResult, so the form
 			// closes only after both limits parse.
-			AcceptButton = not_btnOK;
+			AcceptButton = btnOK;
 			btnCancel.DialogResult = DialogResult.Cancel;
 
 		}
@@ -24,7 +24,7 @@ namespace IMPServer
 		public double Min;
 		public bool ShowAbsoluteTime;
 
-		private void FormAxesParameter_Load(object sender, System.EventArgs e)
+		private void FormAxesOptions_Load(object sender, System.EventArgs e)
 		{
 		  // Here Min and Max hold XDate values.
 		  if(ShowAbsoluteTime)
@@ -51,7 +51,7 @@ namespace IMPServer
 
 
 
-		private void not_btnOK_Click(object sender, System.EventArgs e)
+		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			if(ShowAbsoluteTime)
 			{

@@ -14,7 +14,7 @@ namespace IMPServer
         /// <summary>
         /// Number format for the values, e.g. "F2".
         /// </summary>
-        public string FS = "F2";
+        public string FormatString = "F2";
 
         public FormCopyValuesToClipboard()
         {
@@ -30,7 +30,7 @@ namespace IMPServer
             string[] values = new string[n];
             for (int i = 0; i < n; i++)
             {
-                values[i] = mva[i].ToString(FS);
+                values[i] = mva[i].ToString(FormatString);
             }
             return string.Join("\t", values);
         }

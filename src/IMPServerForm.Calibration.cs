@@ -202,7 +202,7 @@ namespace IMPServer
 
             // Config_Eval_Mode auf Kalibrieren stellen
             
-            Config_Eval_Mode = 0;   
+            Config_Eval_Mode = EvaluationMode;   
             OrganizeControls(Config_Eval_Mode);
 
             this.tabControl1.SelectTab(this.tabPage3);
@@ -360,7 +360,7 @@ namespace IMPServer
 
             // Config_Eval_Mode auf Kalibrieren stellen
 
-            Config_Eval_Mode = 0;
+            Config_Eval_Mode = EvaluationMode;
             OrganizeControls(Config_Eval_Mode);
 
             this.tabControl1.SelectTab(this.tabPage2);

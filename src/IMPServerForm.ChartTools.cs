@@ -259,7 +259,7 @@ namespace IMPServer
                 dlgCopyValuesToClipboard.textBox1.Text = "A01\tH01\tE07\tA12\tH12\tE02\tC03\tB07\tG07\tE11";
                 dlgCopyValuesToClipboard.buttonCopy1.Text = "Left-hand side";
                 dlgCopyValuesToClipboard.buttonCopy2.Text = "Right-hand side";
-                dlgCopyValuesToClipboard.FS = "F2";
+                dlgCopyValuesToClipboard.FormatString = "F2";
                 // Any exception in index calculation or lookup, including an index outside the
                 // range of an unchecked sensor's data, ends up in the "no data" message.
                 dlgCopyValuesToClipboard.ShowDialog(this);

@@ -163,7 +163,7 @@ namespace IMPServer
 			this.SettingsMainmenuItem = new ToolStripMenuItem();
 			this.OptionsSettingsMenuItem = new ToolStripMenuItem();
 			this.toolStripMenuItem4 = new ToolStripSeparator();
-			this.AdvancedViewSettingsMenuItemureItem = new ToolStripMenuItem();
+			this.AdvancedViewSettingsMenuItem = new ToolStripMenuItem();
 			this.unimportantFunctionsToolStripMenuItem = new ToolStripMenuItem();
 			this.SetMeasurementHeaderItem = new ToolStripMenuItem();
 			this.SetCommentItem = new ToolStripMenuItem();
@@ -710,7 +710,7 @@ namespace IMPServer
 			this.SettingsMainmenuItem.DropDownItems.AddRange(new ToolStripItem[] {
 				this.OptionsSettingsMenuItem,
 				this.toolStripMenuItem4,
-				this.AdvancedViewSettingsMenuItemureItem,
+				this.AdvancedViewSettingsMenuItem,
 				this.DevModShortItem});
 			this.SettingsMainmenuItem.Name = "SettingsMainmenuItem";
 			this.SettingsMainmenuItem.Size = new Size(58, 21);
@@ -728,9 +728,9 @@ namespace IMPServer
 			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
 			this.toolStripMenuItem4.Size = new Size(253, 6);
 			// 
-			// AdvancedViewSettingsMenuItemureItem
+			// AdvancedViewSettingsMenuItem
 			// 
-			this.AdvancedViewSettingsMenuItemureItem.DropDownItems.AddRange(new ToolStripItem[] {
+			this.AdvancedViewSettingsMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
 				this.unimportantFunctionsToolStripMenuItem,
 				this.toolStripSeparator3,
 				this.SetIMPHeaderItem,
@@ -751,11 +751,11 @@ namespace IMPServer
 				this.PrepareFlashFirmwareItem,
 				this.setIMPIRDAModeToolStripMenuItem,
 				this.transferIMPControllerEEPROMByteMenuItem});
-			this.AdvancedViewSettingsMenuItemureItem.Name = "AdvancedViewSettingsMenuItemureItem";
-			this.AdvancedViewSettingsMenuItemureItem.Size = new Size(256, 22);
-			this.AdvancedViewSettingsMenuItemureItem.Text = "Service Menu";
-			this.AdvancedViewSettingsMenuItemureItem.DropDownOpening += new EventHandler(this.AdvancedViewSettingsMenuItem_DropDownOpening);
-			this.AdvancedViewSettingsMenuItemureItem.Click += new EventHandler(this.AdvancedViewSettingsMainmenuItem_Click);
+			this.AdvancedViewSettingsMenuItem.Name = "AdvancedViewSettingsMenuItem";
+			this.AdvancedViewSettingsMenuItem.Size = new Size(256, 22);
+			this.AdvancedViewSettingsMenuItem.Text = "Service Menu";
+			this.AdvancedViewSettingsMenuItem.DropDownOpening += new EventHandler(this.AdvancedViewSettingsMenuItem_DropDownOpening);
+			this.AdvancedViewSettingsMenuItem.Click += new EventHandler(this.AdvancedViewSettingsMainmenuItem_Click);
 			// 
 			// unimportantFunctionsToolStripMenuItem
 			// 

@@ -114,7 +114,7 @@ namespace IMPServer
         };
 
         /// <summary>
-        /// This table, the rpm table and new_trackBarShakeDeltat each hold 15 entries; index 0 is
+        /// This table, the rpm table and trackBarShakeDeltatArray each hold 15 entries; index 0 is
         /// "70-130 Hz" here and "4000-8000 rpm" in the next table. The ranges use a decimal comma.
         /// </summary>
         string[] trackBarShakeRangeHzArray = new string[ ] 
@@ -154,7 +154,7 @@ namespace IMPServer
             "30-60 rpm", 
         };
       
-       int [ ] new_trackBarShakeDeltat = new int [ ] 
+       int [ ] trackBarShakeDeltatArray = new int [ ] 
         { 
              0, 0, 0, 0, 1, 1, 2, 2, 3, 3, 4, 4, 4, 4, 4
         };
@@ -326,12 +326,12 @@ namespace IMPServer
                 CopyValuesToClipboard.Click += new EventHandler(CopyValuesToClipboard_Click);
 
                 int x, y;
-                Size mySibeLabel = new Size(50, Teil);
-                Size mySibeLabelMax = new Size(55, Teil);
-                Size mySibeSensWert = new Size(50, Teil);
-                Size mySibeSensWertMax = new Size(55, Teil);
-                Size mySibeMin = new Size(SensorAnzahl, Teil);
-                Size mySibeMax = new Size(55, Teil);
+                Size mySizeLabel = new Size(50, Teil);
+                Size mySizeLabelMax = new Size(55, Teil);
+                Size mySizeSensWert = new Size(50, Teil);
+                Size mySizeSensWertMax = new Size(55, Teil);
+                Size mySizeMin = new Size(SensorAnzahl, Teil);
+                Size mySizeMax = new Size(55, Teil);
                 // LabelSensorSummary is 10 by 6, so SensorAnzahl must not exceed 10 in the loop
                 // below; row x takes its name from Sensorname[x].
                 Point myPoint = new Point(305, 55);
@@ -371,12 +371,12 @@ namespace IMPServer
                     LabelSensorSummary[x, 3].TextAlign = ContentAlignment.TopCenter;
                     LabelSensorSummary[x, 4].TextAlign = ContentAlignment.TopCenter;
                     LabelSensorSummary[x, 5].TextAlign = ContentAlignment.TopCenter;
-                    LabelSensorSummary[x, 0].Size = mySibeLabel;
-                    LabelSensorSummary[x, 1].Size = mySibeLabelMax;
-                    LabelSensorSummary[x, 2].Size = mySibeSensWert;
-                    LabelSensorSummary[x, 3].Size = mySibeSensWertMax;
-                    LabelSensorSummary[x, 4].Size = mySibeMin;
-                    LabelSensorSummary[x, 5].Size = mySibeMax;
+                    LabelSensorSummary[x, 0].Size = mySizeLabel;
+                    LabelSensorSummary[x, 1].Size = mySizeLabelMax;
+                    LabelSensorSummary[x, 2].Size = mySizeSensWert;
+                    LabelSensorSummary[x, 3].Size = mySizeSensWertMax;
+                    LabelSensorSummary[x, 4].Size = mySizeMin;
+                    LabelSensorSummary[x, 5].Size = mySizeMax;
                     LabelSensorSummary[x, 0].Location = new System.Drawing.Point(myPoint.X + Teil, myPoint.Y + x * Teil);
                     LabelSensorSummary[x, 1].Location = new System.Drawing.Point(myPoint.X + 70, myPoint.Y + x * Teil);
                     LabelSensorSummary[x, 2].Location = new System.Drawing.Point(myPoint.X + 125, myPoint.Y + x * Teil);
@@ -507,7 +507,7 @@ namespace IMPServer
 
             // Checked is set first because the handler is then called directly with null sender
             // and arguments, so it must not rely on either.
-            AdvancedViewSettingsMenuItemureItem.Checked = true;
+            AdvancedViewSettingsMenuItem.Checked = true;
             AdvancedViewSettingsMainmenuItem_Click(null, null);
 
             RegistryKey myKey = null;
@@ -556,7 +556,7 @@ namespace IMPServer
                         // subkey compares highest, which can also be newer than the running
                         // version. If none compares above it, OpenSubKey finds no key of this
                         // name, returns null and nothing is copied.
-                        string MyLastWriteTimeStr = "0.0.0.0";
+                        string LatestVersionStr = "0.0.0.0";
                         string CompareKey = "";
                         try
                         {
@@ -565,9 +565,9 @@ namespace IMPServer
                                 CompareKey = RegistryProg.GetSubKeyNames()[i];
                                 if (CompareKey != VersionStr)
                                 {
-                                    if (CompareVersionStrings(CompareKey, MyLastWriteTimeStr, 4) > 0)
+                                    if (CompareVersionStrings(CompareKey, LatestVersionStr, 4) > 0)
                                     {
-                                        MyLastWriteTimeStr = CompareKey;
+                                        LatestVersionStr = CompareKey;
                                     }
                                 }
                             }    
@@ -577,7 +577,7 @@ namespace IMPServer
                             MessageBox.Show("Internal Error 0008: " + het.Message);
                             Application.Exit();
                         }
-                        try { RegistryProg = RegistryProg.OpenSubKey(MyLastWriteTimeStr); }
+                        try { RegistryProg = RegistryProg.OpenSubKey(LatestVersionStr); }
                         catch (Exception het)
                         {
                             MessageBox.Show("Internal Error 0009: " + het.Message);
@@ -877,7 +877,7 @@ namespace IMPServer
                 }
             }
             // The view mode is applied last, after the file or port step.
-            Config_Eval_Mode = 0;
+            Config_Eval_Mode = EvaluationMode;
             OrganizeControls(Config_Eval_Mode);
         }
 	}

@@ -51,7 +51,7 @@ namespace IMPServer
 			}
 			SetCommentItem_Click(null, null);
 
-			// The trackbar runs the opposite way to new_trackBarShakeDeltat, so the leftmost
+			// The trackbar runs the opposite way to trackBarShakeDeltatArray, so the leftmost
 			// position picks the last entry in the table.
 			int index = trackBarShakeDeltat.Maximum - trackBarShakeDeltat.Value;
 
@@ -88,7 +88,7 @@ namespace IMPServer
 				// && stops at the first step that fails. The start command is sent only after the
 				// header, frequency range and acceleration settings have all been accepted.
 				if (SetMeasurementHeaderFkt() &&
-					setFrequenceMeasureRange(new_trackBarShakeDeltat[index]) &&
+					setFrequenceMeasureRange(trackBarShakeDeltatArray[index]) &&
 					setAccellerationSolution())
 				{
 					if (radioButtonStart1.Checked)
@@ -125,7 +125,7 @@ namespace IMPServer
 				setDiameterMeasureRange();
 				setPredefinedTempMeasureValues();
 				if (SetMeasurementHeaderFkt() &&
-					setFrequenceMeasureRange(new_trackBarShakeDeltat[index]) &&
+					setFrequenceMeasureRange(trackBarShakeDeltatArray[index]) &&
 					setAccellerationSolution())
 				{
 					if (radioButtonStart1.Checked)
@@ -162,7 +162,7 @@ namespace IMPServer
 				setDiameterMeasureRange();
 				setPredefinedTempMeasureValues();
 				if (SetMeasurementHeaderFkt() &&
-					setFrequenceMeasureRange(new_trackBarShakeDeltat[index]) &&
+					setFrequenceMeasureRange(trackBarShakeDeltatArray[index]) &&
 					setAccellerationSolution())
 				{
 					if (radioButtonStart1.Checked)

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Linq;
 using Microsoft.Win32;
 using ZedGraph;
-using IMPServer;
 
 namespace IMPServer
 {
@@ -55,13 +54,13 @@ namespace IMPServer
 			Enabled = true;
 			// Switching to evaluate mode first makes the evaluate group the visible one, so it is
 			// the one captured on page 1.
-			Config_Eval_Mode = 0;
+			Config_Eval_Mode = EvaluationMode;
 			OrganizeControls(Config_Eval_Mode);
 
 			Rectangle sourceRectangle;
             Bitmap GraphicBitmap;
-            bool tmpBool;
-            bool tmpBool2;
+            bool loadButtonWasVisible;
+            bool progressBarWasVisible;
             Color IMPGroupBackColor, textBoxIMPSerialNumberColor, textBoxIMPBootstrapVersionColor, textBoxIMPApplicationVersionColor, textBoxIMPCalibrationMarkColor, textBoxIMPDateColor, textBoxIMPTimeColor;
             Color tabPage1BackColor, textBoxNotes2Color, textBoxTesterConfigColor;
 
@@ -127,8 +126,8 @@ namespace IMPServer
 				    tabControl1.SelectedTab = tabPage1;
 				    // Remember whether the load button and progress bar were visible, so they are
 				    // shown again afterwards only if they were visible before.
-				    tmpBool = buttonLoadMeasureData.Visible;
-				    tmpBool2 = progressBarLoadMeasureData.Visible;
+				    loadButtonWasVisible = buttonLoadMeasureData.Visible;
+				    progressBarWasVisible = progressBarLoadMeasureData.Visible;
 				    buttonLoadMeasureData.Hide();
 				    progressBarLoadMeasureData.Hide();
 				    // The signature label is shown only while tabPage1 is captured and is hidden
@@ -154,8 +153,8 @@ namespace IMPServer
 				    textBoxTesterConfig.BackColor = textBoxTesterConfigColor;
 				    labelSign.Hide();
 
-				    if(tmpBool) buttonLoadMeasureData.Show();
-				    if(tmpBool2) progressBarLoadMeasureData.Show();
+				    if(loadButtonWasVisible) buttonLoadMeasureData.Show();
+				    if(progressBarWasVisible) progressBarLoadMeasureData.Show();
 				    tabControl1.SelectedTab = selectedTab;
 
 				    // A second page with the charts is requested only when the options dialog asks
@@ -344,13 +343,13 @@ namespace IMPServer
 			// other value is evaluate.
 			switch(Config_Eval_Mode) 
 			{
-				case 2:
+				case RealtimeViewMode:
 					realtimeViewMenuItem.Checked = true;
 					InitializeIMPMenuItem.Checked = false;
 					EvaluateIMPMenuItem.Checked = false;
 					break;
 
-				case 1:
+				case ConfigurationMode:
 					InitializeIMPMenuItem.Checked = true;
 					EvaluateIMPMenuItem.Checked = false;
 					realtimeViewMenuItem.Checked = false;
@@ -369,17 +368,17 @@ namespace IMPServer
 		}		
 		private void InitializeIMPMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Config_Eval_Mode = 1;
+			Config_Eval_Mode = ConfigurationMode;
 			OrganizeControls(Config_Eval_Mode);
 		}
 		private void EvaluateIMPMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Config_Eval_Mode = 0;
+			Config_Eval_Mode = EvaluationMode;
 			OrganizeControls(Config_Eval_Mode);
 		}
 		private void RealtimeViewIMPMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Config_Eval_Mode = 2;
+			Config_Eval_Mode = RealtimeViewMode;
 			OrganizeControls(Config_Eval_Mode);
 
 			ProgramStartTime = System.DateTime.Now;
@@ -416,13 +415,13 @@ namespace IMPServer
 			ShowIMPInfoItemFkt();
 			switch(Config_Eval_Mode) 
 			{
-				case 2:
+				case RealtimeViewMode:
 					groupBoxEvaluate.Hide();
 					groupBoxConfigure.Hide();
 					groupBoxRealtimeView.Show();
 					break;
 			
-				case 1:
+				case ConfigurationMode:
 					groupBoxEvaluate.Hide();
 					groupBoxRealtimeView.Hide();
 					groupBoxConfigure.Show();
@@ -461,7 +460,7 @@ namespace IMPServer
 				groupBoxConfigure.Anchor = groupBoxEvaluate.Anchor = 
 					groupBoxRealtimeView.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 
-				if(AdvancedViewSettingsMenuItemureItem.Checked)
+				if(AdvancedViewSettingsMenuItem.Checked)
 				{
 					groupBoxDevelopment.Visible = true;
 					GroupIMP.Location = new System.Drawing.Point(25, 145);
@@ -494,7 +493,7 @@ namespace IMPServer
 				groupBoxConfigure.Anchor = groupBoxEvaluate.Anchor = 
 				groupBoxRealtimeView.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 
-				if(AdvancedViewSettingsMenuItemureItem.Checked)
+				if(AdvancedViewSettingsMenuItem.Checked)
 				{
 					groupBoxDevelopment.Visible = true;
 					groupBoxConfigure.Location = groupBoxEvaluate.Location = groupBoxRealtimeView.Location = new System.Drawing.Point(25, 145);
@@ -528,7 +527,7 @@ namespace IMPServer
 			}
 			else
 			{
-				WasDeveloperGroup = AdvancedViewSettingsMenuItemureItem.Checked;
+				WasDeveloperGroup = AdvancedViewSettingsMenuItem.Checked;
 				WasIMPGroup = ShowIMPInfoItem.Checked;
 			}
 		}
@@ -543,7 +542,7 @@ namespace IMPServer
 		{
 			// The branch reads the state from before the toggle at the end. Being checked here
 			// means the advanced view is about to be switched off.
-			if(AdvancedViewSettingsMenuItemureItem.Checked)
+			if(AdvancedViewSettingsMenuItem.Checked)
 			{
 				textBoxIMPSerialNumber.ReadOnly = true;
 				textBoxIMPSerialNumber.BackColor = System.Drawing.Color.FromArgb((((int)(((byte)(212)))))
@@ -578,7 +577,7 @@ namespace IMPServer
 				labelOffset.Show();
 				labelShakeOffset.Show();
 			}
-			AdvancedViewSettingsMenuItemureItem.Checked =! AdvancedViewSettingsMenuItemureItem.Checked;
+			AdvancedViewSettingsMenuItem.Checked =! AdvancedViewSettingsMenuItem.Checked;
 			ShowIMPInfoItemFkt();
 		}
 
@@ -803,13 +802,13 @@ namespace IMPServer
 		{
 			if (sender is ToolStripMenuItem)
 			{
-				int Range = new_trackBarShakeDeltat[trackBarShakeDeltat.Maximum - trackBarShakeDeltat.Value];
+				int Range = trackBarShakeDeltatArray[trackBarShakeDeltat.Maximum - trackBarShakeDeltat.Value];
 				try
 				{
 					// Substring(5) drops the "Range" prefix, so "Range3" gives 3. A parse or index
 					// failure lands in the catch and only sets the status text.
 					Range = Convert.ToInt32((sender as ToolStripMenuItem).Name.Substring(5));
-					setFrequenceMeasureRange(new_trackBarShakeDeltat[Range]);
+					setFrequenceMeasureRange(trackBarShakeDeltatArray[Range]);
 				}
 				catch
 				{
@@ -820,7 +819,7 @@ namespace IMPServer
 
 		private void setFrequenceMeasureRangeItem_Click(object sender, EventArgs e)
 		{
-			setFrequenceMeasureRange(new_trackBarShakeDeltat[trackBarShakeDeltat.Maximum - trackBarShakeDeltat.Value]);
+			setFrequenceMeasureRange(trackBarShakeDeltatArray[trackBarShakeDeltat.Maximum - trackBarShakeDeltat.Value]);
 		}
 
 		private bool setFrequenceMeasureRange(int Range)

@@ -55,7 +55,7 @@ namespace IMPServer
             int brutto_Stuetzstellen = SchnittEndeY - SchnittBeginY;
             // Rounds half the period up; 41 samples give (int)(20.5 + 0.5) = 21.
             int fourier_Stuetzstellen = (int)(Stuetzstellen / 2.0 + .5);                //Fourierauswertung wird in zwei Operationen mit jeweils der Hälfte der Stützstellen gemacht
-            int xxx_fourier_Stuetzstellen = (int)(brutto_Stuetzstellen / 2.0 + .5);     //Fourierauswertung wird in zwei Operationen mit jeweils der Hälfte der Stützstellen gemacht
+            int brutto_fourier_Stuetzstellen = (int)(brutto_Stuetzstellen / 2.0 + .5);     //Fourierauswertung wird in zwei Operationen mit jeweils der Hälfte der Stützstellen gemacht
 
             // More than 500 samples per period counts as no period found for that axis, and the
             // axis is shown as "no detect" or " - ".
@@ -196,7 +196,7 @@ namespace IMPServer
             }
 
             // Hands the per axis sample counts and their halves to the FFT step.
-            return new DCS4_ReturnValue(Stuetzstellen, fourier_Stuetzstellen, brutto_Stuetzstellen, xxx_fourier_Stuetzstellen);
+            return new DCS4_ReturnValue(Stuetzstellen, fourier_Stuetzstellen, brutto_Stuetzstellen, brutto_fourier_Stuetzstellen);
 
         }
         
@@ -548,10 +548,10 @@ namespace IMPServer
 
         private void SensorXcheckBox1_Click(object sender, EventArgs e)
         {
-            CheckBox aa = (CheckBox)sender;
+            CheckBox checkBox = (CheckBox)sender;
             // The sensor index is read from characters 6 and 7 of the control name, so the
             // checkbox names must keep that two digit position.
-            byte SensorNr = Convert.ToByte(aa.Name.Substring(6, 2));
+            byte SensorNr = Convert.ToByte(checkBox.Name.Substring(6, 2));
             SensorXcheckBox1(SensorNr);
             zg1.AxisChange();
             zg1.Refresh();
@@ -629,8 +629,8 @@ namespace IMPServer
 
         private void SensorXcheckBox2_Click(object sender, EventArgs e)
         {
-            CheckBox aa = (CheckBox)sender;
-            byte SensorNr = Convert.ToByte(aa.Name.Substring(6, 2));
+            CheckBox checkBox = (CheckBox)sender;
+            byte SensorNr = Convert.ToByte(checkBox.Name.Substring(6, 2));
             SensorXcheckBox2(SensorNr);
             zg5.AxisChange();
             zg5.Refresh();
@@ -759,7 +759,7 @@ namespace IMPServer
 
             // The sample interval doubles with each table step; a table value of 3 gives 2^4 / 8 =
             // 2.00.
-            double Timeline = (Math.Pow(2.0, new_trackBarShakeDeltat[Wertpos] + 1) / 8.0) ;
+            double Timeline = (Math.Pow(2.0, trackBarShakeDeltatArray[Wertpos] + 1) / 8.0) ;
 
             if (dlgOptions.checkBoxShakeUnitRPM.Checked)
                 textBoxShakeMeasureRange.Text = trackBarShakeRangeRpmArray[Wertpos];

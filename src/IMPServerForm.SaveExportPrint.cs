@@ -81,7 +81,7 @@ namespace IMPServer
                 else
                     strAll += "Frequency (range): " + trackBarShakeRangeHzArray[predefinedShakeDeltat] + "\r\n";
                 strAll += "Amplitude (range): " + trackBarShakeDiameterArray[predefinedShakeDiameter] + "\r\n";
-                strAll += "Total measuring time: " + string.Format("{0:f2} seconds", Math.Pow(2, new_trackBarShakeDeltat[predefinedShakeDeltat] + 1) / 8);
+                strAll += "Total measuring time: " + string.Format("{0:f2} seconds", Math.Pow(2, trackBarShakeDeltatArray[predefinedShakeDeltat] + 1) / 8);
             }
             else
             {
@@ -433,20 +433,20 @@ namespace IMPServer
             TimeSpan tst = TimeSpan.FromSeconds(fDelaT * anz);
             DateTime tst2 = dtMeasureStart + tst;
 
-            string strCompare;
+            string strDuration;
 
             outputStream.Write("Measure start at: {0}\r\n", dtMeasureStart.Year.ToString("d4") + "-" + dtMeasureStart.Month.ToString("d2") + "-" + dtMeasureStart.Day.ToString("d2") + "  " + dtMeasureStart.Hour.ToString("d2") + ":" + dtMeasureStart.Minute.ToString("d2") + ":" + dtMeasureStart.Second.ToString("d2"));
             outputStream.Write("Measure stop at: {0}\r\n", tst2.Year.ToString("d4") + "-" + tst2.Month.ToString("d2") + "-" + tst2.Day.ToString("d2") + "  " + tst2.Hour.ToString("d2") + ":" + tst2.Minute.ToString("d2") + ":" + tst2.Second.ToString("d2"));
 
-            strCompare = "";
-            strCompare = " " + tst.Seconds + " Seconds" + strCompare;
+            strDuration = "";
+            strDuration = " " + tst.Seconds + " Seconds" + strDuration;
             if (tst.TotalMinutes >= 1)
-                strCompare = " " + tst.Minutes + " Minutes" + strCompare;
+                strDuration = " " + tst.Minutes + " Minutes" + strDuration;
             if (tst.TotalHours >= 1)
-                strCompare = " " + tst.Hours + " Hours" + strCompare;
+                strDuration = " " + tst.Hours + " Hours" + strDuration;
             if (tst.TotalDays >= 1)
-                strCompare = " " + tst.Days.ToString("0") + " Days" + strCompare;
-            LabelTempDuration.Text = strCompare;
+                strDuration = " " + tst.Days.ToString("0") + " Days" + strDuration;
+            LabelTempDuration.Text = strDuration;
 
             byte Flag = Convert.ToByte(MD.Measuretype);
             Flag = (byte)(Flag & SensorAnzahl_HT);
@@ -457,7 +457,7 @@ namespace IMPServer
                     outputStream.Write("Temmperature values (Predefined: {0} seconds)\r\n", predefinedTempMeasureNumber.ToString() + " each " + predefinedTempMeasureDELTAt);
                 else
                     outputStream.Write("Temmperature values\r\n");
-                outputStream.Write("Duration: {0}\r\n", strCompare);
+                outputStream.Write("Duration: {0}\r\n", strDuration);
                 outputStream.Write("{0} Values * {1} Sensors\r\n\r\n", MD.MeasureNumber, SensorAnzahl);
 
                 outputStream.Write("Actual mean-temperature: {0}\r\n", LabelTempMeanvalue.Text);
@@ -518,7 +518,7 @@ namespace IMPServer
                         outputStream.Write("°C;");
                 }
                 outputStream.Write("\r\n\r\n");
-                foreach (MeasureValueArray mdoel in MVAList)
+                foreach (MeasureValueArray mva in MVAList)
                 {
                     outputStream.Write("{0:0000}{1} ", i++, ';');
                     tst = TimeSpan.FromSeconds(fDelaT * (i - 2));
@@ -526,7 +526,7 @@ namespace IMPServer
                     outputStream.Write(tst2.ToLongTimeString() + ';' + " ");
                     for (j = 0; j < upperLimit; j++)
                     {
-                        outputStream.Write("{0:00.00}{1} ", mdoel[j], ';');
+                        outputStream.Write("{0:00.00}{1} ", mva[j], ';');
                     }
                     outputStream.Write("\r\n");
                 }
@@ -538,11 +538,11 @@ namespace IMPServer
                 outputStream.Write("{0}{1}{2}{3}{4}\r\n", "Nr", ';', "X", ';', "Y");
                 outputStream.Write("{0}{1}{2}{3}{4}\r\n", "#", ';', "DIGITS", ';', "DIGITS");
                 i = 1;
-                foreach (PointD mdoel in MD.SVList)
+                foreach (PointD point in MD.SVList)
                 {
                     outputStream.Write("{0:0000}; ", i++);
-                    outputStream.Write("{0:00.00}{1} ", mdoel.X, ';');
-                    outputStream.Write("{0:00.00}{1} ", mdoel.Y, ';');
+                    outputStream.Write("{0:00.00}{1} ", point.X, ';');
+                    outputStream.Write("{0:00.00}{1} ", point.Y, ';');
                     outputStream.Write("\r\n");
                 }
                 outputStream.Write("{0} Items at {1}Hz Sampling rate\r\n", STUETZSTELLEN, MESSFREQUENZ[MFSetting]);

@@ -16,19 +16,19 @@ namespace IMPServer
 			if (this.CompareVersionStrings(this.ActualIMPFirmwareversion, "0.69", 2) < 0) { return false; }
 			
 			byte DELTAt;
-			int tempMeasureMumber;
+			int tempMeasureNumber;
 			// A box that does not parse writes nothing; the header check that follows reports it.
 			try
 			{
 				DELTAt = System.Convert.ToByte(this.textBoxTempMeasureDELTAt.Text);
-				tempMeasureMumber = System.Convert.ToInt32(this.textBoxMeasureNumber.Text);
+				tempMeasureNumber = System.Convert.ToInt32(this.textBoxMeasureNumber.Text);
 			} catch {
 				return false;
 			}
 			// The count is split into base-100 digits, not bytes: 1234 stores low 34 and high 12.
 			// The high byte wraps for counts above 25599.
-			byte TempMeasureNumberLow = (byte)(tempMeasureMumber%100);
-			byte TempMeasureNumberHigh = (byte)(tempMeasureMumber/100);
+			byte TempMeasureNumberLow = (byte)(tempMeasureNumber%100);
+			byte TempMeasureNumberHigh = (byte)(tempMeasureNumber/100);
 			
 			// The && chain stops at the first failing write, so a failure can leave byte 2 updated
 			// while bytes 3 and 4 keep their old values.
@@ -362,7 +362,7 @@ namespace IMPServer
 			this.setPredefinedTempMeasureValues();
 			
 			if (this.SetMeasurementHeaderFkt()                                                         &&
-				this.setFrequenceMeasureRange(new_trackBarShakeDeltat[trackBarShakeDeltat.Maximum-trackBarShakeDeltat.Value]) &&
+				this.setFrequenceMeasureRange(trackBarShakeDeltatArray[trackBarShakeDeltat.Maximum-trackBarShakeDeltat.Value]) &&
 				this.setAccellerationSolution() ) {
 				if (this.radioButtonStart1.Checked) {
 					this.Com.SendMessage(StartMeasurement + this.textBoxStartButtonDelay.Text);
@@ -448,7 +448,7 @@ namespace IMPServer
 			this.setPredefinedTempMeasureValues();
 			
 			if (this.SetMeasurementHeaderFkt()                                                         &&
-				this.setFrequenceMeasureRange(new_trackBarShakeDeltat[trackBarShakeDeltat.Maximum-trackBarShakeDeltat.Value]) &&
+				this.setFrequenceMeasureRange(trackBarShakeDeltatArray[trackBarShakeDeltat.Maximum-trackBarShakeDeltat.Value]) &&
 				this.setAccellerationSolution() ) {
 				if (this.radioButtonStart1.Checked) {
 					this.Com.SendMessage(IMPServerForm.StartMeasurement + this.textBoxStartButtonDelay.Text);

@@ -15,8 +15,8 @@ namespace IMPServer {
         /// <summary>
         /// Upper limit on the number of entries in the recent-files list.
         /// </summary>
-        private const int MAXrECENTfILEcOUNT = 9;
-		private const int NUMBERoFuSERpRESETTINGS = 11;
+        private const int MaxRecentFileCount = 9;
+		private const int NumberOfUserPresettings = 11;
 		/// <summary>
 		/// As a public const, this value is copied into every assembly that references it at build
 		/// time, so changing it requires rebuilding those assemblies as well.
@@ -135,7 +135,7 @@ namespace IMPServer {
 		private System.Windows.Forms.MenuStrip Mainmenu;
 		private System.Windows.Forms.ToolStripMenuItem FileMainmenuItem;
 		private System.Windows.Forms.ToolStripMenuItem SettingsMainmenuItem;
-		private System.Windows.Forms.ToolStripMenuItem AdvancedViewSettingsMenuItemureItem;
+		private System.Windows.Forms.ToolStripMenuItem AdvancedViewSettingsMenuItem;
 
 		private System.Windows.Forms.ToolStripMenuItem InfoMainmenuItem;
 		private System.Windows.Forms.ToolStripMenuItem VoidMainmenuItem;
@@ -576,7 +576,7 @@ namespace IMPServer {
 		const byte SHAKE_CALIBRATION_WARN						= 25;
 
 		/// <summary>
-		/// Index of the active user presetting, out of NUMBERoFuSERpRESETTINGS.
+		/// Index of the active user presetting, out of NumberOfUserPresettings.
 		/// </summary>
 		private int PresettingsNr;
         private int predefinedShakeDeltat;

@@ -231,57 +231,55 @@ namespace IMPServer
             {
                 return true;
             }
-            Presettings p2 = obj as Presettings;
-
-            if (p2.name != this.name)
+            if (p.name != this.name)
             {
                 return false;
             }
-            if (p2.tester != this.tester)
+            if (p.tester != this.tester)
             {
                 return false;
             }
-            if (p2.startType != this.startType)
+            if (p.startType != this.startType)
             {
                 return false;
             }
-            if (p2.startDelay != this.startDelay)
+            if (p.startDelay != this.startDelay)
             {
                 return false;
             }
-            if (p2.startButtonDelay != this.startButtonDelay)
+            if (p.startButtonDelay != this.startButtonDelay)
             {
                 return false;
             }
-            if (p2.tempEnabled != this.tempEnabled)
+            if (p.tempEnabled != this.tempEnabled)
             {
                 return false;
             }
-            if (p2.measurePoints != this.measurePoints)
+            if (p.measurePoints != this.measurePoints)
             {
                 return false;
             }
-            if (p2.measuringIntervall != this.measuringIntervall)
+            if (p.measuringIntervall != this.measuringIntervall)
             {
                 return false;
             }
-            if (p2.shakeEnabled != this.shakeEnabled)
+            if (p.shakeEnabled != this.shakeEnabled)
             {
                 return false;
             }
-            if (p2.frequencyRange != this.frequencyRange)
+            if (p.frequencyRange != this.frequencyRange)
             {
                 return false;
             }
-            if (p2.amplitudeRange != this.amplitudeRange)
+            if (p.amplitudeRange != this.amplitudeRange)
             {
                 return false;
             }
-            if (p2.evaluationNumber != this.evaluationNumber)
+            if (p.evaluationNumber != this.evaluationNumber)
             {
                 return false;
             }
-            if (p2.notes != this.notes)
+            if (p.notes != this.notes)
             {
                 return false;
             }

@@ -135,15 +135,13 @@ namespace IMPServer
              comport.Open(); }
             catch (System.IO.IOException e)
             {
-                string text = e.Message; 
-              MessageBox.Show(text);
+              MessageBox.Show(e.Message);
               StatusTextBox.Text = "IMP isn't on this COM-Port";
               return false;
             }
             catch (System.UnauthorizedAccessException e1)
             {
-                string text1 = e1.Message;
-                MessageBox.Show(text1);
+                MessageBox.Show(e1.Message);
                 StatusTextBox.Text = "this COM-Port is used by another device";
                 return false;
                 }
@@ -328,7 +326,6 @@ namespace IMPServer
             if (charactersToRead >= readblock.Length)
                 charactersToRead = readblock.Length;
             comport.Read(readblock, 0, charactersToRead);
-            IMPServerForm myform = IMPServerForm.myThis;
             for (int i = 0; i < charactersToRead; i++)
             {
                 Byte b = readblock[i];

@@ -326,7 +326,7 @@ namespace IMPServer.Tests
                     Get<CheckBox>(f, "checkBoxMinimumAuto").Checked = Get<CheckBox>(f, "checkBoxMaximumAuto").Checked = false;
                     Get<TextBox>(f, "textBoxMinimum").Text = "10";
                     Get<TextBox>(f, "textBoxMaximum").Text = "50";
-                    Get<Button>(f, "not_btnOK").PerformClick();
+                    Get<Button>(f, "btnOK").PerformClick();
                 }
                 if (f is FormCopyValuesToClipboard)
                     Get<Button>(f, "buttonCopy1").PerformClick();

@@ -66,7 +66,7 @@ namespace IMPServer.Tests
                 Click(form, "AdvancedViewSettingsMainmenuItem_Click");
                 Assert.Equal("Wrong password.", reply);
                 Assert.NotEqual(DialogResult.OK, afterOk);
-                Assert.False(Get<ToolStripMenuItem>(form, "AdvancedViewSettingsMenuItemureItem").Checked);
+                Assert.False(Get<ToolStripMenuItem>(form, "AdvancedViewSettingsMenuItem").Checked);
             }
         }
 
@@ -121,7 +121,7 @@ namespace IMPServer.Tests
             Run((form, imp, said) =>
             {
                 Harness.Call(form, "FrequenceMeasureXRangeItem_Click", new ToolStripMenuItem { Name = "Range0" }, EventArgs.Empty);
-                int sent = Get<int[]>(form, "new_trackBarShakeDeltat")[0] + 1;
+                int sent = Get<int[]>(form, "trackBarShakeDeltatArray")[0] + 1;
                 Assert.Contains("> SIF" + sent, imp.Log);
                 Click(form, "getFrequenceMeasureRangeItem_Click");
                 Assert.Equal(sent - 1, form.MFSetting);
