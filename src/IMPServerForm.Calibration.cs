@@ -572,7 +572,7 @@ namespace IMPServer
             if (p != null)
             {
                 // Nummer der angeklickten PictureBox ermitteln
-                int FormItem = Convert.ToInt32(p.Name.Substring(SensorAnzahl));
+                int FormItem = Convert.ToInt32(p.Name.Substring(10));
 
                 pictureBox0.BorderStyle = BorderStyle.None;
                 pictureBox1.BorderStyle = BorderStyle.None;

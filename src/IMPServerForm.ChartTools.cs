@@ -146,15 +146,15 @@ namespace IMPServer
 
                     DoVoidProtocol();
 
-                    // Measuretype 0, 8 and SensorAnzahl_HT get averaging and a protocol; 4, 8 and
-                    // SensorAnzahl_HT get shake calculation. Type 8 and SensorAnzahl_HT get both.
-                    if (tmp == 0 || tmp == 8 || tmp == SensorAnzahl_HT)
+                    // Measuretype 0, 8 and 12 get averaging and a protocol; 4, 8 and
+                    // 12 get shake calculation. Type 8 and 12 get both.
+                    if (tmp == 0 || tmp == 8 || tmp == 12)
                     {
                         Average(Convert.ToInt32(textBoxNumberOfItemsToAverage.Text));
                         DoProtocol();
                     }
                     // calculate Shake if DataType is TemperatureHumidityShake or Shake
-                    if (tmp == 4 || tmp == 8 || tmp == SensorAnzahl_HT)
+                    if (tmp == 4 || tmp == 8 || tmp == 12)
                     {
                         DoCalculateShake(0, 0);
                     }
@@ -610,7 +610,7 @@ namespace IMPServer
             int x1;
             int y1;
             System.Drawing.Size s = zg1.Size;
-            x1 = s.Width + zg1.Location.X + SensorAnzahl;
+            x1 = s.Width + zg1.Location.X + 10;
             for (y1 = 0; y1 < SensorAnzahl_HT; y1++)
             {
                 SensorOn1[y1].Location = new System.Drawing.Point(x1, (int)(TextPosition.Top - 11 + diff / 2 + y1 * diff));
@@ -620,7 +620,7 @@ namespace IMPServer
             TextPosition = zg5.GraphPane.Legend.Rect;
             diff = TextPosition.Bottom - TextPosition.Top;
             diff = diff / 12;
-            x1 = zg5.Size.Width + zg5.Location.X + SensorAnzahl;
+            x1 = zg5.Size.Width + zg5.Location.X + 10;
             for (y1 = 0; y1 < SensorAnzahl_HT; y1++)
             {
                 SensorOn2[y1].Location = new System.Drawing.Point(x1, (int)(TextPosition.Top - 11 + diff / 2 + y1 * diff));

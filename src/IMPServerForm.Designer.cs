@@ -1345,7 +1345,7 @@ namespace IMPServer
 			this.buttonAkku.Location = new Point(861, 3);
 			this.buttonAkku.Name = "buttonAkku";
 			this.tableLayoutPanel1.SetRowSpan(this.buttonAkku, 2);
-			this.buttonAkku.Size = new Size(ADWERTARRAYLENGHT, ADWERTARRAYLENGHT);
+			this.buttonAkku.Size = new Size(60, 60);
 			this.buttonAkku.TabIndex = 16;
 			this.buttonAkku.Text = "Battery";
 			this.toolTipAll.SetToolTip(this.buttonAkku, "red: <40% ; green: >60%");
@@ -1611,7 +1611,7 @@ namespace IMPServer
 			// 
 			this.splitContainer2.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
 			this.splitContainer2.IsSplitterFixed = true;
-			this.splitContainer2.Location = new Point(0, ADWERTARRAYLENGHT);
+			this.splitContainer2.Location = new Point(0, 60);
 			this.splitContainer2.Name = "splitContainer2";
 			this.splitContainer2.Panel1.Controls.Add(this.groupBoxConfigTemp);
 			this.splitContainer2.Panel2.Controls.Add(this.groupBoxConfigShake);
@@ -2088,7 +2088,7 @@ namespace IMPServer
 			// label35
 			// 
 			this.label35.AutoSize = true;
-			this.label35.Location = new Point(ADWERTARRAYLENGHT, 8);
+			this.label35.Location = new Point(60, 8);
 			this.label35.Name = "label35";
 			this.label35.Size = new Size(190, 13);
 			this.label35.TabIndex = 8;
@@ -2581,7 +2581,7 @@ namespace IMPServer
 			// 
 			this.label40.Location = new Point(20, 50);
 			this.label40.Name = "label40";
-			this.label40.Size = new Size(ADWERTARRAYLENGHT, 22);
+			this.label40.Size = new Size(60, 22);
 			this.label40.TabIndex = 14;
 			this.label40.Text = "Frequency:";
 			// 
@@ -2709,7 +2709,7 @@ namespace IMPServer
 			// 
 			this.labelItems.Location = new Point(530, 3);
 			this.labelItems.Name = "labelItems";
-			this.labelItems.Size = new Size(ADWERTARRAYLENGHT, 22);
+			this.labelItems.Size = new Size(60, 22);
 			this.labelItems.TabIndex = 18;
 			this.labelItems.Text = "Items.:";
 			// 
@@ -2767,7 +2767,7 @@ namespace IMPServer
 			// 
 			this.labelOffset.Location = new Point(713, 3);
 			this.labelOffset.Name = "labelOffset";
-			this.labelOffset.Size = new Size(ADWERTARRAYLENGHT, 22);
+			this.labelOffset.Size = new Size(60, 22);
 			this.labelOffset.TabIndex = 12;
 			this.labelOffset.Text = "Offset:";
 			// 
@@ -2808,7 +2808,7 @@ namespace IMPServer
 			this.textBoxNotes3.AcceptsReturn = true;
 			this.textBoxNotes3.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
 			this.textBoxNotes3.Location = new Point(100, 332);
-			this.textBoxNotes3.MaxLength = STUETZSTELLEN;
+			this.textBoxNotes3.MaxLength = 1000;
 			this.textBoxNotes3.Multiline = true;
 			this.textBoxNotes3.Name = "textBoxNotes3";
 			this.textBoxNotes3.Size = new Size(430, 80);
@@ -2851,7 +2851,7 @@ namespace IMPServer
 			// 
 			this.zg1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
 			this.zg1.BackColor = Color.FromArgb(((int)(((byte)(170)))), ((int)(((byte)(190)))), ((int)(((byte)(230)))));
-			this.zg1.Location = new Point(ADWERTARRAYLENGHT, 0);
+			this.zg1.Location = new Point(60, 0);
 			this.zg1.Margin = new Padding(4);
 			this.zg1.Name = "zg1";
 			this.zg1.ScrollGrace = 0D;
@@ -3363,7 +3363,7 @@ namespace IMPServer
 			// timerDateTime
 			// 
 			this.timerDateTime.Enabled = true;
-			this.timerDateTime.Interval = STUETZSTELLEN;
+			this.timerDateTime.Interval = 1000;
 			this.timerDateTime.Tick += new EventHandler(this.timerDateTime_Tick);
 			// 
 			// groupBoxDevelopment
@@ -3436,7 +3436,7 @@ namespace IMPServer
 			this.label75.Location = new Point(520, 13);
 			this.label75.Name = "label75";
 			this.label75.Size = new Size(103, 13);
-			this.label75.TabIndex = ADWERTARRAYLENGHT;
+			this.label75.TabIndex = 60;
 			this.label75.Text = "Meas.Diameter [mm]";
 			// 
 			// label64
@@ -3839,7 +3839,7 @@ namespace IMPServer
 			this.pictureBoxIMP.BorderStyle = BorderStyle.FixedSingle;
 			this.pictureBoxIMP.Image = global::IMPServer.Properties.Resources.IMP22;
 			this.pictureBoxIMP.InitialImage = global::IMPServer.Properties.Resources.IMP22;
-			this.pictureBoxIMP.Location = new Point(ADWERTARRAYLENGHT, 40);
+			this.pictureBoxIMP.Location = new Point(60, 40);
 			this.pictureBoxIMP.Name = "pictureBoxIMP";
 			this.pictureBoxIMP.Size = new Size(360, 360);
 			this.pictureBoxIMP.SizeMode = PictureBoxSizeMode.StretchImage;

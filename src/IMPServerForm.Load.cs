@@ -289,7 +289,7 @@ namespace IMPServer
                                                                                 
                 ToolTip t = new ToolTip();
                 t.AutoPopDelay = 5000;
-                t.InitialDelay = STUETZSTELLEN;
+                t.InitialDelay = 1000;
                 t.ReshowDelay = 500;
                 t.ShowAlways = true;
 
@@ -326,12 +326,12 @@ namespace IMPServer
                 CopyValuesToClipboard.Click += new EventHandler(CopyValuesToClipboard_Click);
 
                 int x, y;
-                Size mySizeLabel = new Size(50, Teil);
-                Size mySizeLabelMax = new Size(55, Teil);
-                Size mySizeSensWert = new Size(50, Teil);
-                Size mySizeSensWertMax = new Size(55, Teil);
-                Size mySizeMin = new Size(SensorAnzahl, Teil);
-                Size mySizeMax = new Size(55, Teil);
+                Size mySizeLabel = new Size(50, 20);
+                Size mySizeLabelMax = new Size(55, 20);
+                Size mySizeSensWert = new Size(50, 20);
+                Size mySizeSensWertMax = new Size(55, 20);
+                Size mySizeMin = new Size(10, 20);
+                Size mySizeMax = new Size(55, 20);
                 // LabelSensorSummary is 10 by 6, so SensorAnzahl must not exceed 10 in the loop
                 // below; row x takes its name from Sensorname[x].
                 Point myPoint = new Point(305, 55);
@@ -377,12 +377,12 @@ namespace IMPServer
                     LabelSensorSummary[x, 3].Size = mySizeSensWertMax;
                     LabelSensorSummary[x, 4].Size = mySizeMin;
                     LabelSensorSummary[x, 5].Size = mySizeMax;
-                    LabelSensorSummary[x, 0].Location = new System.Drawing.Point(myPoint.X + Teil, myPoint.Y + x * Teil);
-                    LabelSensorSummary[x, 1].Location = new System.Drawing.Point(myPoint.X + 70, myPoint.Y + x * Teil);
-                    LabelSensorSummary[x, 2].Location = new System.Drawing.Point(myPoint.X + 125, myPoint.Y + x * Teil);
-                    LabelSensorSummary[x, 3].Location = new System.Drawing.Point(myPoint.X + 175, myPoint.Y + x * Teil);
-                    LabelSensorSummary[x, 4].Location = new System.Drawing.Point(myPoint.X + 230, myPoint.Y + x * Teil);
-                    LabelSensorSummary[x, 5].Location = new System.Drawing.Point(myPoint.X + 245, myPoint.Y + x * Teil);
+                    LabelSensorSummary[x, 0].Location = new System.Drawing.Point(myPoint.X + 20, myPoint.Y + x * 20);
+                    LabelSensorSummary[x, 1].Location = new System.Drawing.Point(myPoint.X + 70, myPoint.Y + x * 20);
+                    LabelSensorSummary[x, 2].Location = new System.Drawing.Point(myPoint.X + 125, myPoint.Y + x * 20);
+                    LabelSensorSummary[x, 3].Location = new System.Drawing.Point(myPoint.X + 175, myPoint.Y + x * 20);
+                    LabelSensorSummary[x, 4].Location = new System.Drawing.Point(myPoint.X + 230, myPoint.Y + x * 20);
+                    LabelSensorSummary[x, 5].Location = new System.Drawing.Point(myPoint.X + 245, myPoint.Y + x * 20);
                 }
                 //Temp
                 for (int i = 0; i < SensorAnzahl_HT; i++)
@@ -622,7 +622,7 @@ namespace IMPServer
                 else
                 {
                     textBoxStartDelay.Text = "010";
-                    Presets[0].startDelay = SensorAnzahl;
+                    Presets[0].startDelay = 10;
                 }
                 if (myKey.GetValue("StartButtonDelay") != null)
                 {
@@ -738,7 +738,7 @@ namespace IMPServer
                 }
                 else
                 {
-                    dlgTime.nUDtimeDiffIMP.Value = SensorAnzahl;
+                    dlgTime.nUDtimeDiffIMP.Value = 10;
                 }
 
                 if (myKey.GetValue("OptionAverageNumber") != null)

@@ -236,7 +236,7 @@ namespace IMPServer
 			{
 				case 0:
 				case 8:
-				case SensorAnzahl_HT:
+				case 12:
 					cancelReadProcess = false;
 
 					// The cancel dialog runs modal on its own thread while this thread reads data.
@@ -299,7 +299,7 @@ namespace IMPServer
 			{
 				case 4:
 				case 8:
-				case SensorAnzahl_HT:
+				case 12:
 					labelDateTime.Hide();
 					progressBarLoadMeasureData.Show();
 
@@ -480,13 +480,13 @@ namespace IMPServer
 		}
 
 		/// <summary>
-		/// A busy port is retried on later ticks. After SensorAnzahl consecutive failures the
+		/// A busy port is retried on later ticks. After 10 consecutive failures the
 		/// transfer is abandoned and the port is closed.
 		/// </summary>
 		private void ErrorHdl2()
 		{
 			TimeoutCounter++;
-			if (TimeoutCounter == SensorAnzahl)
+			if (TimeoutCounter == 10)
 			{
 				TimeoutCounter = 0;
 				timerEvaluate1State.Enabled = false;

@@ -460,14 +460,14 @@ namespace IMPServer
 
 
                 DoVoidProtocol();
-                // Types 0, 8 and SensorAnzahl_HT get temperature averaging and the protocol. Types
-                // 4, 8 and SensorAnzahl_HT get the shake calculation, so 8 and SensorAnzahl_HT get
+                // Types 0, 8 and 12 get temperature averaging and the protocol. Types
+                // 4, 8 and 12 get the shake calculation, so 8 and 12 get
                 // both.
                 switch (measureSensorType)
                 {
                     case 0:
                     case 8:
-                    case SensorAnzahl_HT:
+                    case 12:
                         // The averaging count comes straight from the text box, so non-numeric
                         // text there throws.
                         Average(Convert.ToInt32(textBoxNumberOfItemsToAverage.Text));
@@ -479,7 +479,7 @@ namespace IMPServer
                 {
                     case 4:
                     case 8:
-                    case SensorAnzahl_HT:
+                    case 12:
                         DoCalculateShake(0, 0);
                         break;
 

@@ -387,7 +387,7 @@ namespace IMPServer
 			// coordinates. It is then switched back to Bottom|Right so the box follows the chart
 			// corner when the window is resized.
 			groupBoxDisplaySize.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left));
-			groupBoxDisplaySize.Location = new System.Drawing.Point(zg5.Location.X + zg5.Width - 150, zg5.Location.Y + zg5.Height - ADWERTARRAYLENGHT);
+			groupBoxDisplaySize.Location = new System.Drawing.Point(zg5.Location.X + zg5.Width - 150, zg5.Location.Y + zg5.Height - 60);
 			groupBoxDisplaySize.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right));
 
 			zg5Reset();
@@ -467,12 +467,12 @@ namespace IMPServer
 					groupBoxConfigure.Location = groupBoxEvaluate.Location = groupBoxRealtimeView.Location = new System.Drawing.Point(25, 285);
 					// MinimumSize is lowered to 600 before the height grows and raised afterwards.
 					// That keeps the height change from being clamped by the previous minimum.
-					MinimumSize = new System.Drawing.Size(STUETZSTELLEN, 600);
+					MinimumSize = new System.Drawing.Size(1000, 600);
 					// The developer group adds 100 px and the info group adds 140 px. The Was
 					// flags hold the previous state, so each amount is added or removed only once
 					// per change and repeated calls do not keep growing the window.
 					if(!WasDeveloperGroup)	this.Height += 100;
-					MinimumSize = new System.Drawing.Size(STUETZSTELLEN, 840);
+					MinimumSize = new System.Drawing.Size(1000, 840);
 				}
 				else
 				{
@@ -481,9 +481,9 @@ namespace IMPServer
 					groupBoxConfigure.Location = groupBoxEvaluate.Location = groupBoxRealtimeView.Location = new System.Drawing.Point(25, 185);
 					if(WasDeveloperGroup) this.Height -= 100;
 				}
-				MinimumSize = new System.Drawing.Size(STUETZSTELLEN, 600);
+				MinimumSize = new System.Drawing.Size(1000, 600);
 				if(!WasIMPGroup)this.Height += 140;
-				MinimumSize = new System.Drawing.Size(STUETZSTELLEN, 740);
+				MinimumSize = new System.Drawing.Size(1000, 740);
 			}
 			else
 			{
@@ -497,9 +497,9 @@ namespace IMPServer
 				{
 					groupBoxDevelopment.Visible = true;
 					groupBoxConfigure.Location = groupBoxEvaluate.Location = groupBoxRealtimeView.Location = new System.Drawing.Point(25, 145);
-					MinimumSize = new System.Drawing.Size(STUETZSTELLEN, 600);
+					MinimumSize = new System.Drawing.Size(1000, 600);
 					if(!WasDeveloperGroup)this.Height += 100;
-					MinimumSize = new System.Drawing.Size(STUETZSTELLEN, 700);
+					MinimumSize = new System.Drawing.Size(1000, 700);
 				}
 				else
 				{
@@ -507,9 +507,9 @@ namespace IMPServer
 					groupBoxConfigure.Location = groupBoxEvaluate.Location = groupBoxRealtimeView.Location = new System.Drawing.Point(25, 45);
 					if(WasDeveloperGroup) this.Height -= 100;
 				}
-				MinimumSize = new System.Drawing.Size(STUETZSTELLEN, 600);
+				MinimumSize = new System.Drawing.Size(1000, 600);
 				if(WasIMPGroup) this.Height -= 140;
-				MinimumSize = new System.Drawing.Size(STUETZSTELLEN, 600);
+				MinimumSize = new System.Drawing.Size(1000, 600);
 			}
 
 			if(Height < MinimumSize.Height)	Height = MinimumSize.Height;

@@ -334,9 +334,9 @@ namespace IMPServer
 								// others in hundredths. For example, "2345" becomes 234.5 on that
 								// channel and 23.45 on the others.
 								if( i==SensorAnzahl )
-									y[i] = Convert.ToDouble( msgreceived.Substring(SensorAnzahl_HT+i*4, 4))/10.0;
+									y[i] = Convert.ToDouble( msgreceived.Substring(12+i*4, 4))/10.0;
 								else
-									y[i] = Convert.ToDouble( msgreceived.Substring(SensorAnzahl_HT+i*4, 4))/100.0;
+									y[i] = Convert.ToDouble( msgreceived.Substring(12+i*4, 4))/100.0;
 								// Elapsed seconds are the record index (reply characters 7..10)
 								// times the interval text box. For example, index 25 at interval
 								// 10 gives 250 s.
@@ -426,7 +426,7 @@ namespace IMPServer
 							try
 							{
 								vj.X = Convert.ToInt32( msgreceived.Substring(16+k*8, 4));
-								vj.Y = Convert.ToInt32( msgreceived.Substring(SensorAnzahl_HT+k*8, 4));
+								vj.Y = Convert.ToInt32( msgreceived.Substring(12+k*8, 4));
 							}
 							catch
 							{
@@ -466,9 +466,8 @@ namespace IMPServer
 						}
 						catch
 						{
-							// An unreadable device time falls back to January 1 of the year
-							// STUETZSTELLEN.
-							dlgTime.IMPDateTime = new DateTime( STUETZSTELLEN, 1, 1, 0, 0, 0 );
+							// An unreadable device time falls back to January 1 of the year 1000.
+							dlgTime.IMPDateTime = new DateTime( 1000, 1, 1, 0, 0, 0 );
 						}
 
 						// TimeDiff is positive when the device clock is ahead of the PC.
@@ -539,7 +538,7 @@ namespace IMPServer
 						{
 							value.X = Convert.ToDouble( msgreceived.Substring(52, 4));
 							value.Y = Convert.ToDouble( msgreceived.Substring(56, 4));
-							t = Convert.ToDouble( msgreceived.Substring(ADWERTARRAYLENGHT, 4));
+							t = Convert.ToDouble( msgreceived.Substring(60, 4));
 						}
 						catch
 						{
@@ -730,7 +729,7 @@ namespace IMPServer
 							}
 
 						}
-						for( oi=9; oi<SensorAnzahl_HT; oi++ )
+						for( oi=9; oi<12; oi++ )
 						{
 							AccOffset[oi] = (int)(AccOffset[oi] * 10.0);
 						}

@@ -449,9 +449,9 @@ namespace IMPServer
             LabelTempDuration.Text = strDuration;
 
             byte Flag = Convert.ToByte(MD.Measuretype);
-            Flag = (byte)(Flag & SensorAnzahl_HT);
+            Flag = (byte)(Flag & 12);
 
-            if ((Flag == 0) || (Flag == 8) || (Flag == SensorAnzahl_HT))
+            if ((Flag == 0) || (Flag == 8) || (Flag == 12))
             {
                 if (predefinedTempMeasureNumber > -1 && predefinedTempMeasureDELTAt > -1)
                     outputStream.Write("Temmperature values (Predefined: {0} seconds)\r\n", predefinedTempMeasureNumber.ToString() + " each " + predefinedTempMeasureDELTAt);
@@ -469,7 +469,7 @@ namespace IMPServer
                 outputStream.Write("Min/Max-humidity: {0}\r\n\r\n", LabelHumidityMinMaxValue.Text);
             }
 
-            if ((Flag == 4) || (Flag == 8) || (Flag == SensorAnzahl_HT))
+            if ((Flag == 4) || (Flag == 8) || (Flag == 12))
             {
                 outputStream.Write("Duration: {0:0} milliseconds\r\n", Math.Pow(2, MFSetting - 2) * 1000);
                 outputStream.Write("1000 Values * 2 Sensors\r\n\r\n");
@@ -490,7 +490,7 @@ namespace IMPServer
 
             outputStream.Write("\r\nCrude data\r\n");
 
-            if ((Flag == 0) || (Flag == 8) || (Flag == SensorAnzahl_HT))
+            if ((Flag == 0) || (Flag == 8) || (Flag == 12))
             {
                 outputStream.Write("\r\nTemperature / Humidity\r\n");
                 i = 1;
@@ -532,7 +532,7 @@ namespace IMPServer
                 }
             }
 
-            if ((Flag == 4) || (Flag == 8) || (Flag == SensorAnzahl_HT))
+            if ((Flag == 4) || (Flag == 8) || (Flag == 12))
             {
                 outputStream.Write("\r\nShake\r\n");
                 outputStream.Write("{0}{1}{2}{3}{4}\r\n", "Nr", ';', "X", ';', "Y");
