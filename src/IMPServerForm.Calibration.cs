@@ -274,14 +274,14 @@ namespace IMPServer
             double Phase_ACCY3 = Convert.ToDouble(dlgCalibrationFrequenz.textBoxPhaseY3.Text);
             // ----------------------------------------------
 
-            Phase_ACCX = Phase_ACCX / 180.0 * 3.141592653589793;
-            Phase_ACCY = Phase_ACCY / 180.0 * 3.141592653589793;
+            Phase_ACCX = Phase_ACCX / 180.0 * Math.PI;
+            Phase_ACCY = Phase_ACCY / 180.0 * Math.PI;
 
-            Phase_ACCX2 = Phase_ACCX2 / 180.0 * 3.141592653589793;
-            Phase_ACCY2 = Phase_ACCY2 / 180.0 * 3.141592653589793;
+            Phase_ACCX2 = Phase_ACCX2 / 180.0 * Math.PI;
+            Phase_ACCY2 = Phase_ACCY2 / 180.0 * Math.PI;
 
-            Phase_ACCX3 = Phase_ACCX3 / 180.0 * 3.141592653589793;
-            Phase_ACCY3 = Phase_ACCY3 / 180.0 * 3.141592653589793;
+            Phase_ACCX3 = Phase_ACCX3 / 180.0 * Math.PI;
+            Phase_ACCY3 = Phase_ACCY3 / 180.0 * Math.PI;
 
             // ----------------------------------------------
 

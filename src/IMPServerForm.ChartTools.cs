@@ -102,7 +102,7 @@ namespace IMPServer
                 // seconds, and 10,000,000 ticks make one second; e.g. iStart 3 with DELTAt 10
                 // gives 300,000,000 ticks, which is 30 s. The int product iStart*DELTAt is formed
                 // before the widening to long.
-                Int64 tmpInt = iStart * Convert.ToInt32(MD.MeasureDELTAt) * 10000000L;
+                Int64 tmpInt = iStart * Convert.ToInt32(MD.MeasureDELTAt) * TimeSpan.TicksPerSecond;
 
                 tmpTimeSpan = new TimeSpan(tmpInt);
 
@@ -606,7 +606,7 @@ namespace IMPServer
             // The legend height is divided into 12 rows, and each sensor checkbox is placed at a
             // row centre, 11 px higher to line up with the legend entry.
             double diff = TextPosition.Bottom - TextPosition.Top;
-            diff = diff / 12;
+            diff = diff / SensorAnzahl_HT;
             int x1;
             int y1;
             System.Drawing.Size s = zg1.Size;
@@ -619,7 +619,7 @@ namespace IMPServer
             timer1counter++;
             TextPosition = zg5.GraphPane.Legend.Rect;
             diff = TextPosition.Bottom - TextPosition.Top;
-            diff = diff / 12;
+            diff = diff / SensorAnzahl_HT;
             x1 = zg5.Size.Width + zg5.Location.X + 10;
             for (y1 = 0; y1 < SensorAnzahl_HT; y1++)
             {

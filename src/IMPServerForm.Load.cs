@@ -437,7 +437,7 @@ namespace IMPServer
                     SensorOn2[i].Anchor = AnchorStyles.Top | AnchorStyles.Left;
                 }
                 //RadioGroup
-                for (int i = 0; i < 11; i++)
+                for (int i = 0; i < NumberOfUserPresettings; i++)
                 {
                     DeviceButton[i] = new System.Windows.Forms.RadioButton();
 
@@ -470,7 +470,7 @@ namespace IMPServer
                     myTooltipText = "Save your own measure presettings";
                     t.SetToolTip(DeviceButton[i], myTooltipText);
                 }              
-                for (int i = 0; i < 11; i++)
+                for (int i = 0; i < NumberOfUserPresettings; i++)
                 {
                     RadioButtonDeviceMouseDownTime[i] = default(DateTime);
                     RadioButtonDeviceMouseUpTime[i] = default(DateTime);
@@ -799,15 +799,13 @@ namespace IMPServer
                 }
 
                 LoadPresettings();
-                for (int i = 0; i < 11; i++)
+                for (int i = 0; i < NumberOfUserPresettings; i++)
                 {
                     // Button i shows preset i + 1; Presets[0] is on no button.
                     DeviceButton[i].Text = Presets[i + 1].name;
                 }
 
-                int t = 0;
-
-                RadioButtonDevice_CheckedChanged(t);
+                RadioButtonDevice_CheckedChanged(0);
                 // These assignments run after the preset call, so any value it set on these two
                 // trackbars is replaced.
                 trackBarShakeDeltat.Value = 3;

@@ -543,7 +543,7 @@ namespace IMPServer
 				istep = mmax << 1;
 				double temp;
 				double wr, wstp, wpi, wi, theta;
-				theta = isign * (6.283185307179586 / mmax);
+				theta = isign * (2.0 * Math.PI / mmax);
 				temp = System.Convert.ToDouble(Math.Sin(0.5 * theta));
 				// wstp = -2 sin²(θ/2) = cos θ - 1. The rotation is stepped by a recurrence instead
 				// of calling sin and cos for every butterfly, which keeps rounding error small.
@@ -960,7 +960,7 @@ namespace IMPServer
 					{
 						// Reads exactly 11 rows. A row whose number does not match its position
 						// stops the load, and the presets that were already read are kept.
-						for (int PresetIndex = 1, ThisLinesIndex = TheLinesIndex + 2; ThisLinesIndex < TheLinesIndex + 2 + 11; ThisLinesIndex++, PresetIndex++)
+						for (int PresetIndex = 1, ThisLinesIndex = TheLinesIndex + 2; ThisLinesIndex < TheLinesIndex + 2 + NumberOfUserPresettings; ThisLinesIndex++, PresetIndex++)
 						{
 							newPresettings = new Presettings();
 							eineZeile = TheLines[ThisLinesIndex];

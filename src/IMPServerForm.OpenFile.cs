@@ -51,8 +51,8 @@ namespace IMPServer
                         string[] strFilesTemp;
                         if (dr == DialogResult.OK) // alle files enzfernen
                         {
-                            strFilesTemp = new string[9];
-                            for (i = 0; i < 9; i++)
+                            strFilesTemp = new string[MaxRecentFileCount];
+                            for (i = 0; i < MaxRecentFileCount; i++)
                             {
                                 strFilesTemp[i] = "";
                             }
@@ -63,7 +63,7 @@ namespace IMPServer
                             // Starts one past the removed slot so each later entry is copied one
                             // place up, and the freed last slot is then emptied.
                             i++;
-                            for ( ; i < 9; i++)
+                            for ( ; i < MaxRecentFileCount; i++)
                             {
                                 strFilesTemp[i - 1] = strFilesTemp[i];
                             }
@@ -73,7 +73,7 @@ namespace IMPServer
                         // rebuilt from them.
                         Microsoft.Win32.RegistryKey myKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegString, true);
                         RecentFilesMenuItem.DropDown.Items.Clear();
-                        for (i = 0; i < 9; i++)
+                        for (i = 0; i < MaxRecentFileCount; i++)
                         {
 
                             string strKey = "File" + i.ToString();
@@ -384,17 +384,17 @@ namespace IMPServer
                     }
                     else
                     {
-                        AccOffset.High.xF = AufloesungSensor[0] * AufloesungAD / 0.025113600000000003; //Messbereich
+                        AccOffset.High.xF = AufloesungSensor[0] * AufloesungAD / (g * URef * DistanceUnit); //Messbereich
                         AccOffset.High.xO = 560;
-                        AccOffset.High.yF = AufloesungSensor[0] * AufloesungAD / 0.025113600000000003;
+                        AccOffset.High.yF = AufloesungSensor[0] * AufloesungAD / (g * URef * DistanceUnit);
                         AccOffset.High.yO = 560;
-                        AccOffset.High.zF = AufloesungSensor[0] * AufloesungAD / 0.025113600000000003;
+                        AccOffset.High.zF = AufloesungSensor[0] * AufloesungAD / (g * URef * DistanceUnit);
                         AccOffset.High.zO = 560;
-                        AccOffset.Low.xF = AufloesungSensor[1] * AufloesungAD / 0.025113600000000003;
+                        AccOffset.Low.xF = AufloesungSensor[1] * AufloesungAD / (g * URef * DistanceUnit);
                         AccOffset.Low.xO = 560;
-                        AccOffset.Low.yF = AufloesungSensor[1] * AufloesungAD / 0.025113600000000003;
+                        AccOffset.Low.yF = AufloesungSensor[1] * AufloesungAD / (g * URef * DistanceUnit);
                         AccOffset.Low.yO = 560;
-                        AccOffset.Low.zF = AufloesungSensor[1] * AufloesungAD / 0.025113600000000003;
+                        AccOffset.Low.zF = AufloesungSensor[1] * AufloesungAD / (g * URef * DistanceUnit);
                         AccOffset.Low.zO = 560;
                     }
 

@@ -227,9 +227,9 @@ namespace IMPServer
 		{
 			RecentFilesMenuItem.DropDown.Items.Clear();
 			string File_x;
-			string[] Files=new string[9];
+			string[] Files=new string[MaxRecentFileCount];
 			int i;
-			for(i = 0; i < 9; i++)
+			for(i = 0; i < MaxRecentFileCount; i++)
 			{
 				Files[i]="";
 			}
@@ -238,7 +238,7 @@ namespace IMPServer
 			// When the registry key does not exist, the menu stays empty and nine empty strings
 			// are returned.
 			if(RKey == null) return Files;
-			for(i = 0; i < 9; i++)
+			for(i = 0; i < MaxRecentFileCount; i++)
 			{
 				File_x="File" + i.ToString();
 				if(RKey.GetValue(File_x) == null) break;
@@ -279,7 +279,7 @@ namespace IMPServer
 			string[] Files = LoadRecentFiles();
 
 			//Wenn Dateiname schon in Liste vorkommt dann den alten Eintrag loeschen
-			for(i=0; i < 9; i++)
+			for(i=0; i < MaxRecentFileCount; i++)
 			{
 				if(Files[i] == Dateiname)
 				{
@@ -287,11 +287,11 @@ namespace IMPServer
 					break;
 				}
 			}
-			// i reaches 9 only when the name was not found, and then nothing is removed. Otherwise
+			// i reaches MaxRecentFileCount only when the name was not found, and then nothing is removed. Otherwise
 			// later entries move up one place to close the gap.
-			if(i < 9)
+			if(i < MaxRecentFileCount)
 			{
-				for(j=i+1; j < 9; j++)
+				for(j=i+1; j < MaxRecentFileCount; j++)
 				{
 					Files[j-1]=Files[j];
 				}
@@ -308,7 +308,7 @@ namespace IMPServer
 
 			RegistryKey RKey = Registry.CurrentUser.CreateSubKey(RegString);
 			RecentFilesMenuItem.DropDown.Items.Clear();
-			for(i=0; i < 9; i++)
+			for(i=0; i < MaxRecentFileCount; i++)
 			{
 				File_x="File" + i.ToString();
 				// All nine values are written, including empty ones. That way LoadRecentFiles
@@ -854,7 +854,7 @@ namespace IMPServer
             // The trackbar runs in the opposite direction, so the stored value is Maximum - Value.
             // With Maximum 5 and Value 2 the byte written is 3.
             byte newRange = (byte)(trackBarShakeDeltat.Maximum - trackBarShakeDeltat.Value);
-			return SetEEPROMByte(0, newRange);
+			return SetEEPROMByte(predefinedShakeDeltatAddr, newRange);
 		}
 
 		/// <summary>gets the new FrequenceMeasureRange EEPROM configured</summary>
@@ -871,7 +871,7 @@ namespace IMPServer
 
 			byte range = 0;
 
-			if (GetEEPROMByte(0, ref range))
+			if (GetEEPROMByte(predefinedShakeDeltatAddr, ref range))
             {
                 // Values outside the trackbar limits are clamped without being stored as presets,
                 // and the method still returns true. Because the trackbar is inverted, a value
@@ -909,7 +909,7 @@ namespace IMPServer
             // EEPROM byte 1 holds the diameter range. Unlike the frequency range, it is stored
             // uninverted, as the trackbar value itself.
             byte range = (byte)trackBarShakeDiameter.Value;
-			return SetEEPROMByte(1, range);
+			return SetEEPROMByte(predefinedShakeDiameterAddr, range);
 		}
 
 		/// <summary>gets the new DiameterMeasureRange EEPROM configured</summary>
@@ -926,7 +926,7 @@ namespace IMPServer
 
             byte range = 0;
 
-			if (GetEEPROMByte(1, ref range))
+			if (GetEEPROMByte(predefinedShakeDiameterAddr, ref range))
             {
                 // Out-of-range values clamp to the nearest trackbar limit and still return true.
                 if (range > trackBarShakeDiameter.Maximum)

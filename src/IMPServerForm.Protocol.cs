@@ -356,7 +356,7 @@ namespace IMPServer
             // Dividing by 10 turns the sum over all samples into a per-value mean, which assumes
             // exactly 10 air sensors. With 10 sensors averaging 20.0 each, the sum / logvalues is
             // 200 and this gives 20.0.
-            Mean.time /= 10.0;
+            Mean.time /= SensorAnzahl;
             // The overall min and max start at the mean, so any sensor extreme will replace them;
             // the sensor name is added only when one does.
             Min.time = Mean.time;
@@ -415,8 +415,8 @@ namespace IMPServer
             Varianz[j] = Math.Pow(Varianz[j] / logvalues, .5);
             LabelHumidityMeanvalue.Text = LabelHumidityMeanvalue.Text + " " + '±'.ToString() + Varianz[j].ToString("0.0") + "%";
 
-            // The / 10.0 matches the ten sensor assumption in the mean above.
-            Varianz.time = Math.Pow(Varianz.time / logvalues / 10.0, .5);
+            // The / SensorAnzahl matches the ten sensor assumption in the mean above.
+            Varianz.time = Math.Pow(Varianz.time / logvalues / SensorAnzahl, .5);
             LabelTempVarianz.Text = "Standard deviation (homogeneity): " + '±' + Varianz.time.ToString("0.00") + DeviationUnit;
 
 
@@ -598,7 +598,7 @@ namespace IMPServer
             if (dlgOptions.checkBoxShowHumidityTempSensor.Checked)
                 SensorZahl = SensorAnzahl_HT;              //Alle Kurven freigeben
             else
-                SensorZahl = 11;                           //Temperaturen und Luftfeuchtigkeit
+                SensorZahl = SensorAnzahl_H;               //Temperaturen und Luftfeuchtigkeit
 
             if (checkBox1All.Checked)
             {
@@ -672,7 +672,7 @@ namespace IMPServer
             if (dlgOptions.checkBoxShowHumidityTempSensor.Checked)
                 SensorZahl = SensorAnzahl_HT;              //Alle Kurven freigeben
             else
-                SensorZahl = 11;                           //Temperaturen und Luftfeuchtigkeit
+                SensorZahl = SensorAnzahl_H;               //Temperaturen und Luftfeuchtigkeit
 
             if (checkBox2All.Checked)
             {

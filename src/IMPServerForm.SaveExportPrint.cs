@@ -499,7 +499,7 @@ namespace IMPServer
                 if (dlgOptions.checkBoxShowHumidityTempSensor.Checked)
                     upperLimit = SensorAnzahl_HT;
                 else
-                    upperLimit = 11;                    // ignore humidity and digital sensors
+                    upperLimit = SensorAnzahl_H;        // without the humidity sensor's temperature
                 for (j = 0; j < upperLimit; j++)
                 {
                     outputStream.Write("{0}-Sensor{1}", Sensorname[j], ';');

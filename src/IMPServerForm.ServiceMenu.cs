@@ -32,9 +32,9 @@ namespace IMPServer
 			
 			// The && chain stops at the first failing write, so a failure can leave byte 2 updated
 			// while bytes 3 and 4 keep their old values.
-			return 	this.SetEEPROMByte(2, DELTAt)				&&
-					this.SetEEPROMByte(3, TempMeasureNumberLow)	&&
-					this.SetEEPROMByte(4, TempMeasureNumberHigh);
+			return 	this.SetEEPROMByte(predefinedTempMeasureDELTAtAddr, DELTAt)				&&
+					this.SetEEPROMByte(predefinedTempMeasureNumberAddrLow, TempMeasureNumberLow)	&&
+					this.SetEEPROMByte(predefinedTempMeasureNumberAddrHigh, TempMeasureNumberHigh);
 		}
 		private bool getPredefinedTempMeasureValues()
 		{
@@ -47,10 +47,10 @@ namespace IMPServer
 			byte loByte = 0;
 			byte hiByte = 0;
 
-			if (this.GetEEPROMByte(2, ref loByte)) {
+			if (this.GetEEPROMByte(predefinedTempMeasureDELTAtAddr, ref loByte)) {
 				this.predefinedTempMeasureDELTAt = loByte;
-				if (this.GetEEPROMByte(3, ref loByte) &&
-				    this.GetEEPROMByte(4, ref hiByte) ) {
+				if (this.GetEEPROMByte(predefinedTempMeasureNumberAddrLow, ref loByte) &&
+				    this.GetEEPROMByte(predefinedTempMeasureNumberAddrHigh, ref hiByte) ) {
 					// This undoes the base-100 split from setPredefinedTempMeasureValues: high 12
 					// and low 34 give 1234.
 					this.predefinedTempMeasureNumber = hiByte*100 + loByte;
@@ -341,7 +341,7 @@ namespace IMPServer
 		{
 			// A delay box left empty would send StartMeasurement with no delay, so the start is
 			// refused.
-			if ((this.StartType == 0                 && this.textBoxStartDelay.Text == "") ||
+			if ((this.StartType == StartType_.TimeDelay && this.textBoxStartDelay.Text == "") ||
 			    (this.StartType == StartType_.Button && this.textBoxStartButtonDelay.Text == "")) {
 				this.StatusTextBox.Text = "invalid start time";
 				return;
@@ -429,7 +429,7 @@ namespace IMPServer
 		#region Shake driving
 		private void StartShakeMeasurementItem_Click(object sender, System.EventArgs e)
 		{
-			if ((this.StartType == 0                 && this.textBoxStartDelay.Text == "") ||
+			if ((this.StartType == StartType_.TimeDelay && this.textBoxStartDelay.Text == "") ||
 			    (this.StartType == StartType_.Button && this.textBoxStartButtonDelay.Text == "")) {
 				this.StatusTextBox.Text = "invalid start time";
 				return;

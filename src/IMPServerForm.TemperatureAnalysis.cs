@@ -242,7 +242,7 @@ namespace IMPServer
                         {
                             T_Average += MVAList[j][i];
                         }
-                        T_Average /= 10.0;
+                        T_Average /= IMPServerForm.SensorAnzahl;
                         mav[0] = MVAList[j][0] - T_Average;
                         mav[1] = MVAList[j][1] - T_Average;
                         mav[2] = MVAList[j][2] - T_Average;
@@ -340,7 +340,7 @@ namespace IMPServer
                         {
                             T_Average += MD.MVAList[j][i];
                         }
-                        T_Average /= 10.0;
+                        T_Average /= IMPServerForm.SensorAnzahl;
                         mav[0] = MD.MVAList[j][0] - T_Average;
                         mav[1] = MD.MVAList[j][1] - T_Average;
                         mav[2] = MD.MVAList[j][2] - T_Average;
@@ -587,7 +587,7 @@ namespace IMPServer
                     {
                         mav[IMPServerForm.SensorAnzahl] += mav[i];
                     }
-                    mav[IMPServerForm.SensorAnzahl] /= 10;
+                    mav[IMPServerForm.SensorAnzahl] /= IMPServerForm.SensorAnzahl;
                     mav[11] = (MVAList1[j][11] - MVAList1[j - 1][11]) / dt;
 
                     mav.time = MVAList1[j].time;
@@ -640,7 +640,7 @@ namespace IMPServer
                 {
                     T_Average += MVAList1[j][i];
                 }
-                T_Average /= 10.0;
+                T_Average /= IMPServerForm.SensorAnzahl;
                 mav[0] = MVAList1[j][0] - T_Average;
                 mav[1] = MVAList1[j][1] - T_Average;
                 mav[2] = MVAList1[j][2] - T_Average;
@@ -731,7 +731,7 @@ namespace IMPServer
                 {
                     MVAList1[j][IMPServerForm.SensorAnzahl] += MVAList1[j][i];
                 }
-                MVAList1[j][IMPServerForm.SensorAnzahl] /= 10;
+                MVAList1[j][IMPServerForm.SensorAnzahl] /= IMPServerForm.SensorAnzahl;
             }
 
             // determination of end

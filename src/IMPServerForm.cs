@@ -564,8 +564,8 @@ namespace IMPServer {
 		const byte predefinedShakeDiameterAddr					= 0x01;
 		const byte predefinedTempMeasureDELTAtAddr				= 0x02;
 		/// <summary>
-		/// The measurement count is split across two consecutive addresses, low byte first. A count
-		/// of 1000 (0x03E8) is stored as 0xE8 at 0x03 and 0x03 at 0x04. It needs two bytes because
+		/// The measurement count is split across two consecutive addresses as base-100 digits, low
+		/// first. A count of 1000 is stored as 0 at 0x03 and 10 at 0x04. It needs two bytes because
 		/// values above 255 do not fit in one.
 		/// </summary>
 		const byte predefinedTempMeasureNumberAddrLow			= 0x03;
