@@ -80,14 +80,14 @@ namespace IMPServer
                 // Both indices are clamped against the point count of the first curve, not against
                 // MVAList.Count. This relies on the first curve holding one point per MVAList
                 // item.
-                if (iStart > ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1) iStart = ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1;	// set iStart to point within existing MVAList
+                if (iStart > zg1.GraphPane.CurveList[0].Points.Count - 1) iStart = zg1.GraphPane.CurveList[0].Points.Count - 1;	// set iStart to point within existing MVAList
                 if (iEnd < 0) iEnd = 0;
-                if (iEnd > ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1) iEnd = ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1;	// set iEnd to point within existing MVAList
+                if (iEnd > zg1.GraphPane.CurveList[0].Points.Count - 1) iEnd = zg1.GraphPane.CurveList[0].Points.Count - 1;	// set iEnd to point within existing MVAList
                 // A crop down to a single sample is widened to two samples when the list has more
                 // than one item. With a one-item list both indices stay 0.
                 if (iEnd == iStart)	// check iStart and iEnd to be not equal
                 {
-                    if (iEnd < ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1)	// if iEnd is not last Item in MVAList add one
+                    if (iEnd < zg1.GraphPane.CurveList[0].Points.Count - 1)	// if iEnd is not last Item in MVAList add one
                     {
                         iEnd++;
                     }
@@ -237,9 +237,9 @@ namespace IMPServer
                 iEnd /= Convert.ToInt32(MD.MeasureDELTAt);		// iEnd to point within existing MVAList
 
                 if (iStart < 0) iStart = 0;
-                if (iStart > ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1) iStart = ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1;	// set iStart to point within existing MVAList
+                if (iStart > zg1.GraphPane.CurveList[0].Points.Count - 1) iStart = zg1.GraphPane.CurveList[0].Points.Count - 1;	// set iStart to point within existing MVAList
                 if (iEnd < 0) iEnd = 0;
-                if (iEnd > ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1) iEnd = ((CurveItem)zg1.GraphPane.CurveList[0]).Points.Count - 1;	// set iEnd to point within existing MVAList
+                if (iEnd > zg1.GraphPane.CurveList[0].Points.Count - 1) iEnd = zg1.GraphPane.CurveList[0].Points.Count - 1;	// set iEnd to point within existing MVAList
 
                 // A checked sensor reads from the plotted curve. An unchecked sensor reads from
                 // tmpCurve1, which is assumed to hold that sensor's points at the same indices.
@@ -247,8 +247,8 @@ namespace IMPServer
                 {
                     if (SensorOn1[i].Checked)
                     {
-                        dlgCopyValuesToClipboard.MVAlow[i] = ((CurveItem)zg1.GraphPane.CurveList[i]).Points[iStart].Y;
-                        dlgCopyValuesToClipboard.MVAhigh[i] = ((CurveItem)zg1.GraphPane.CurveList[i]).Points[iEnd].Y;
+                        dlgCopyValuesToClipboard.MVAlow[i] = zg1.GraphPane.CurveList[i].Points[iStart].Y;
+                        dlgCopyValuesToClipboard.MVAhigh[i] = zg1.GraphPane.CurveList[i].Points[iEnd].Y;
                     }
                     else
                     {

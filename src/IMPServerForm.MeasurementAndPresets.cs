@@ -544,7 +544,7 @@ namespace IMPServer
 				double temp;
 				double wr, wstp, wpi, wi, theta;
 				theta = isign * (2.0 * Math.PI / mmax);
-				temp = System.Convert.ToDouble(Math.Sin(0.5 * theta));
+				temp = Math.Sin(0.5 * theta);
 				// wstp = -2 sin²(θ/2) = cos θ - 1. The rotation is stepped by a recurrence instead
 				// of calling sin and cos for every butterfly, which keeps rounding error small.
 				wstp = -2d * temp * temp;

@@ -100,10 +100,6 @@ namespace IMPServer
 
                     GraphicBitmap = NewBitmap(GroupIMP.Width, GroupIMP.Height);
 
-            		float flHResolution = e.Graphics.DpiX;
-			        Graphics gr = GroupIMP.CreateGraphics();
-			        float pcHResolution = GraphicBitmap.HorizontalResolution;
-
 			        // Raising the bitmap DPI by 130/96 shrinks the image when drawn. A 96 dpi
 			        // bitmap becomes about 130 dpi and prints at roughly 74 % of its screen size.
 			        GraphicBitmap.SetResolution((float)(GraphicBitmap.HorizontalResolution * 130.0 / 96.0), (float)(GraphicBitmap.VerticalResolution * 130.0 / 96.0));
@@ -386,9 +382,9 @@ namespace IMPServer
 			// The anchor is switched to Top|Left so the new location is taken as absolute
 			// coordinates. It is then switched back to Bottom|Right so the box follows the chart
 			// corner when the window is resized.
-			groupBoxDisplaySize.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left));
+			groupBoxDisplaySize.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			groupBoxDisplaySize.Location = new System.Drawing.Point(zg5.Location.X + zg5.Width - 150, zg5.Location.Y + zg5.Height - 60);
-			groupBoxDisplaySize.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right));
+			groupBoxDisplaySize.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 
 			zg5Reset();
 			tmpNumberOfItemsToAverage = (int)dlgOptions.NumericUpDownAverage.Value;

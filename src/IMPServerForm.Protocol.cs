@@ -73,9 +73,9 @@ namespace IMPServer
                 }
                 labelShakeStuetzstellen.Text = " -  / " + brutto_Stuetzstellen.ToString("0");
                 if (SUnit.Value == SUnit.Hz)
-                    labelShakeFrequenz.Text = "no detect / " + ((double)MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen).ToString("0.0 Hz");
+                    labelShakeFrequenz.Text = "no detect / " + (MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen).ToString("0.0 Hz");
                 else
-                    labelShakeFrequenz.Text = "no detect / " + ((double)MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen * 60.0).ToString("0.0 rpm");
+                    labelShakeFrequenz.Text = "no detect / " + (MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen * 60.0).ToString("0.0 rpm");
             }
             else
             {
@@ -83,22 +83,22 @@ namespace IMPServer
                 {
                     labelShakeStuetzstellen.Text = Stuetzstellen.ToString("0") + " /  - ";
                     if (SUnit.Value == SUnit.Hz)
-                        labelShakeFrequenz.Text = ((double)MESSFREQUENZ[MFSetting] / Stuetzstellen).ToString("0.0 Hz") + " / no detect";                    
+                        labelShakeFrequenz.Text = (MESSFREQUENZ[MFSetting] / Stuetzstellen).ToString("0.0 Hz") + " / no detect";                    
                     else
-                        labelShakeFrequenz.Text = ((double)MESSFREQUENZ[MFSetting] * 60.0 / Stuetzstellen).ToString("0.0 rpm") + " / no detect";                    
+                        labelShakeFrequenz.Text = (MESSFREQUENZ[MFSetting] * 60.0 / Stuetzstellen).ToString("0.0 rpm") + " / no detect";                    
                 }
                 else
                 {
                     labelShakeStuetzstellen.Text = Stuetzstellen.ToString("0") + " / " + brutto_Stuetzstellen.ToString("0");
                     if (SUnit.Value == SUnit.Hz)
-                        labelShakeFrequenz.Text = ((double)MESSFREQUENZ[MFSetting] / Stuetzstellen).ToString("0.0 Hz") + " / " + ((double)MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen).ToString("0.0 Hz");
+                        labelShakeFrequenz.Text = (MESSFREQUENZ[MFSetting] / Stuetzstellen).ToString("0.0 Hz") + " / " + (MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen).ToString("0.0 Hz");
                     else
-                        labelShakeFrequenz.Text = ((double)MESSFREQUENZ[MFSetting] / Stuetzstellen * 60.0).ToString("0.0 rpm") + " / " + ((double)MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen * 60.0).ToString("0.0 rpm");
+                        labelShakeFrequenz.Text = (MESSFREQUENZ[MFSetting] / Stuetzstellen * 60.0).ToString("0.0 rpm") + " / " + (MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen * 60.0).ToString("0.0 rpm");
 
                     // The frequencies only leave their default of 5.0 Hz when both axes were
                     // detected. With the 5.0 default, every error factor below works out to zero.
-                    FrequenzX = (((double)MESSFREQUENZ[MFSetting] / Stuetzstellen));
-                    FrequenzY = (((double)MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen));
+                    FrequenzX = ((MESSFREQUENZ[MFSetting] / Stuetzstellen));
+                    FrequenzY = ((MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen));
 
                     ShakeDiameterValid = true;
                     // Index of the sample halfway between the X begin and middle crossings, a
@@ -243,9 +243,9 @@ namespace IMPServer
                 // 2*FFTZahl = 1Sekunde
                 //Resultate jedoch alternierend Real/Imaginaer
                 if (SUnit.Value == SUnit.Hz)
-                    ShakeFrequenz.AddPoint((double)hgz / 4.0 / FFTZahl * (double)MESSFREQUENZ[MFSetting], Math.Pow(Math.Pow(fourier_Zahlenreihe_im[hgz], 2.0) + Math.Pow(fourier_Zahlenreihe_im[hgz + 1], 2.0), .5) / 4000);
+                    ShakeFrequenz.AddPoint((double)hgz / 4.0 / FFTZahl * MESSFREQUENZ[MFSetting], Math.Pow(Math.Pow(fourier_Zahlenreihe_im[hgz], 2.0) + Math.Pow(fourier_Zahlenreihe_im[hgz + 1], 2.0), .5) / 4000);
                 else
-                    ShakeFrequenz.AddPoint((double)hgz / 4.0 / FFTZahl * (double)MESSFREQUENZ[MFSetting] * 60.0, Math.Pow(Math.Pow(fourier_Zahlenreihe_im[hgz], 2.0) + Math.Pow(fourier_Zahlenreihe_im[hgz + 1], 2.0), .5) / 4000);
+                    ShakeFrequenz.AddPoint((double)hgz / 4.0 / FFTZahl * MESSFREQUENZ[MFSetting] * 60.0, Math.Pow(Math.Pow(fourier_Zahlenreihe_im[hgz], 2.0) + Math.Pow(fourier_Zahlenreihe_im[hgz + 1], 2.0), .5) / 4000);
             }
             #endregion fourieranalyse
         }
@@ -866,18 +866,15 @@ namespace IMPServer
             // 3m".
             if (gesZeit.TotalHours < 1.0)
             {
-                int inthelgesZeit = gesZeit.Seconds;
-                gesZeitString = inthelgesZeit.ToString() + "s " + gesZeitString;
+                gesZeitString = gesZeit.Seconds.ToString() + "s " + gesZeitString;
             }
             if (gesZeit.TotalMinutes >= 1.0)
             {
-                int inthelgesZeit = gesZeit.Minutes;
-                gesZeitString = inthelgesZeit.ToString() + "m " + gesZeitString;
+                gesZeitString = gesZeit.Minutes.ToString() + "m " + gesZeitString;
             }
             if (gesZeit.TotalHours >= 1.0)
             {
-                int inthelgesZeit = gesZeit.Hours;
-                gesZeitString = inthelgesZeit.ToString() + "h " + gesZeitString;
+                gesZeitString = gesZeit.Hours.ToString() + "h " + gesZeitString;
             }
             if (gesZeit.TotalDays >= 1.0)
                 gesZeitString = gesZeit.Days.ToString("0") + "d " + gesZeitString;

@@ -53,9 +53,7 @@ namespace IMPServer
 			byte oi;
 			byte eepromByte;
 
-			string Client = msgsent.Substring(0,3);
-
-			switch( Client )
+			switch( msgsent.Substring(0,3) )
 			{
 				case ReportIMPBootstrapVersion:
 					if( msgreceived.Substring( 3, 1 ) != "0" )

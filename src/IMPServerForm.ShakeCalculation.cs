@@ -333,8 +333,7 @@ namespace IMPServer
 			// zero crossings and a first period estimate.
 			tmpDCS2_ReturnValue = DoCalculateShake2_Integrate(MESSFREQUENZ[MFSetting], 40, 40, 40, ref MWL, ref SVL1, ref SVL2);
 
-			DCS3_ReturnValue tmpDCS3_ReturnValue = new DCS3_ReturnValue();
-			tmpDCS3_ReturnValue = DoCalculateShake3_Zerocrossing(0, ref SVL2);
+			DCS3_ReturnValue tmpDCS3_ReturnValue = DoCalculateShake3_Zerocrossing(0, ref SVL2);
 			try
 			{
 				tmpDCS4_ReturnValue = DoCalculateShake4_CalculateFrequence(tmpDCS2_ReturnValue, ref tmpDCS3_ReturnValue.Fehler.X, ref tmpDCS3_ReturnValue.Fehler.Y, ref tmpDCS3_ReturnValue.SchnittBeginX, ref tmpDCS3_ReturnValue.SchnittBeginY, ref tmpDCS3_ReturnValue.SchnittMitteX, ref tmpDCS3_ReturnValue.SchnittMitteY, ref tmpDCS3_ReturnValue.SchnittEndeX, ref tmpDCS3_ReturnValue.SchnittEndeY, ref SVL2);
@@ -442,7 +441,7 @@ namespace IMPServer
 
 			for (int j = 0; j < myAnzMess; j++)
 			{
-				this.ShakePPL.Add(new PointPair((double)tmpMWL[j].X, (double)tmpMWL[j].Y, j));
+				this.ShakePPL.Add(new PointPair(tmpMWL[j].X, tmpMWL[j].Y, j));
 				this.ShakeX.AddPoint(new PointPair((j + iForTimeCalculation) / MESSFREQUENZ[MFSetting], tmpMWL[j].X));
 				this.ShakeY.AddPoint(new PointPair((j + iForTimeCalculation) / MESSFREQUENZ[MFSetting], tmpMWL[j].Y));
 			}
@@ -457,7 +456,6 @@ namespace IMPServer
 			this.ShakeCurve.Line.GradientFill.RangeMax = (double)(myAnzMess - 1);
 
 			//Nochmal. Falls falsch Integriert wurde.
-			tmpDCS3_ReturnValue = new DCS3_ReturnValue();
 			tmpDCS3_ReturnValue = DoCalculateShake3_Zerocrossing(0, ref SVL2);
 			try
 			{

@@ -411,8 +411,7 @@ namespace IMPServer
                     // scaled by the time unit.
                     if (this.TimeUnitFaktor() > 9998)
                     {
-                        XDate myx = new XDate(meastime + TimeSpan.FromSeconds(MVAList[j].time));
-                        x = (double)myx;
+                        x = new XDate(meastime + TimeSpan.FromSeconds(MVAList[j].time));
                     }
                     else
                     {
