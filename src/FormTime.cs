@@ -45,8 +45,8 @@ namespace IMPServer
         public TimeSpan TimeDiff;
 
         /// <summary>
-        /// set IMP time from PC time if true,
-        /// set PC to IMP time if false
+        /// set IMP time to the date and time typed into its fields if true,
+        /// set IMP time from PC time if false
         /// </summary>
         public bool SetIMPDateTime_syncToPC;
         /// <summary>
