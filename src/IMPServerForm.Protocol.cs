@@ -97,8 +97,8 @@ namespace IMPServer
 
                     // The frequencies only leave their default of 5.0 Hz when both axes were
                     // detected. With the 5.0 default, every error factor below works out to zero.
-                    FrequenzX = ((MESSFREQUENZ[MFSetting] / Stuetzstellen));
-                    FrequenzY = ((MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen));
+                    FrequenzX = MESSFREQUENZ[MFSetting] / Stuetzstellen;
+                    FrequenzY = MESSFREQUENZ[MFSetting] / brutto_Stuetzstellen;
 
                     ShakeDiameterValid = true;
                     // Index of the sample halfway between the X begin and middle crossings, a
